@@ -3,11 +3,137 @@ using SnmpSharpNet;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
 namespace pridania.sm4dc {
 	public partial class FormMain : Form {
+		private const int MaxSubLocationObjects = 100;
+		private readonly string appDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), Application.CompanyName, Application.ProductName);
+		private Sm4dcTreeObjectList sm4dcTreeObjectList = new Sm4dcTreeObjectList();
+		private Sm4dcAlarmList alarmActiveList = new Sm4dcAlarmList();
+		private Sm4dcAlarmList alarmHistoricalList = new Sm4dcAlarmList();
+		private List<Sm4dcSnmpObject> objectDisplayList = new List<Sm4dcSnmpObject>();
+		private SortableBindingList<Sm4dcAlarmObject> alarmHistoricalDisplayList;
+		private bool pollingInProgress;
+
+		public FormMain() {
+			InitializeComponent();
+		}
+		private string ProjectFileName => Path.Combine(appDataPath, "sm4dc_project.xml");
+		private void FormMain_Load(object sender, EventArgs e) {
+			Text = Application.ProductName + " " + Application.ProductVersion;
+			labelAppName.Text = Application.ProductName + " " + Application.ProductVersion + " | .NET " + GetDotNetVersion.Get45PlusFromRegistry();
+
+			Sm4dcProjectFile project = new Sm4dcProjectFile().OpenProject(ProjectFileName);
+			TreeNode root = project?.Locations?.SetTreeNodes();
+			if (root != null) {
+				Sm4dcSettings.Instance = project.Settings ?? Sm4dcSettings.Instance;
+				sm4dcTreeObjectList = project.Locations;
+				treeView1.Nodes.Clear();
+				treeView1.Nodes.Add(root);
+				sm4dcTreeObjectList.UpdateTreeObjectsSubobjectsLocation();
+			} else {
+				sm4dcTreeObjectList.AddNode(treeView1.Nodes[0]);
+			}
+			foreach (Sm4dcTreeObject treeObject in sm4dcTreeObjectList) {
+				treeObject.OnStateChanged += Sm4dcTreeObject_OnStateChange;
+				foreach (Sm4dcSnmpObject snmpObject in treeObject.SnmpObjects) {
+					SubscibeToSnmpObject_OnChangedEvents(treeObject, snmpObject);
+				}
+			}
+			alarmActiveList.StateChanged += AlarmActiveList_OnStateChange;
+			alarmHistoricalList.AddObjectsFromCsvFile(appDataPath + "/Alarms/sm4dc_alarms.csv", false);
+			pollingTimer.Interval = Sm4dcSettings.Instance.ComPollingPeriod * 1000;
+
+			treeView1.SelectedNode = treeView1.Nodes[0];
+			DisplayFilteredObjectList(false);
+			DisplayFilteredActiveAlarmList();
+			labelAll.Text = CalculateObjectsNumber()[0].ToString();
+			labelUnmon.Text = CalculateObjectsNumber()[4].ToString();
+		}
+		private void FormMain_FormClosing(object sender, FormClosingEventArgs e) {
+			pollingTimer.Enabled = false;
+			Directory.CreateDirectory(appDataPath);
+			var project = new Sm4dcProjectFile { Settings = Sm4dcSettings.Instance, Locations = sm4dcTreeObjectList.SortByNodeId() };
+			project.SaveProject(ProjectFileName);
+		}
+		/// <summary>
+		/// The location is taken from the object's Parent when the event fires, so an object
+		/// dragged to another location reports to that location.
+		/// </summary>
+		private void SubscibeToSnmpObject_OnChangedEvents(Sm4dcTreeObject treeobj, Sm4dcSnmpObject snmpobj) {
+			snmpobj.StatusChanged += o => o.Parent.Sm4dcSnmpObject_OnStatusChanged(o);
+			snmpobj.StatusChanged += alarmActiveList.Sm4dcSnmpObject_OnStatusChanged;
+			snmpobj.NameChanged += o => o.Parent.Sm4dcSnmpObject_OnNameChanged(o);
+		}
+		private void FilterObjectList(string filter) {
+			filter = filter.ToLower();
+			objectDisplayList = objectDisplayList.Where(o => (o.Name + " " + o.Unit + " " + o.Device + " " + o.IpAddress + " " + o.Oid + " " + o.Value + " " + o.Location).ToLower().Contains(filter)).ToList();
+			sm4dcSnmpObjectBindingSource.DataSource = objectDisplayList;
+			dataGridView1.ClearSelection();
+			toolStripStatusLabel1.Text = treeView1.SelectedNode.FullPath;
+			toolStripStatusLabel2.Text = "| Objects: " + objectDisplayList.Count;
+		}
+		private void textBoxFilter_TextChanged(object sender, EventArgs e) {
+			DisplayFilteredObjectList(false);
+		}
+		private async void PollingTimer_Tick(object sender, EventArgs e) {
+			if (pollingInProgress) {
+				return;
+			}
+			pollingInProgress = true;
+			var snmpList = sm4dcTreeObjectList.SelectMany(o => o.SnmpObjects).ToList();
+			progressBar1.Maximum = Math.Max(snmpList.Count, 1);
+			progressBar1.Value = 0;
+			progressBar1.Visible = true;
+			foreach (Sm4dcSnmpObject snmpObject in snmpList) {
+				snmpObject.TimeOut = Sm4dcSettings.Instance.ComSnmpTimeOut;
+				snmpObject.Retry = Sm4dcSettings.Instance.ComSnmpRetry;
+				await snmpObject.SnmpGetRequestAsync();
+				progressBar1.Value++;
+			}
+			foreach (Sm4dcTreeObject treeObject in sm4dcTreeObjectList) {
+				treeObject.SaveDataObjectValuesToCsv();
+			}
+			progressBar1.Visible = false;
+			dataGridView1.Invalidate();
+			toolStripStatusLabel3.Text = "| Objects requested: " + snmpList.Count;
+			List<int> snmpNum = CalculateObjectsNumber();
+			labelAll.Text = snmpNum[0].ToString();
+			labelUnmon.Text = snmpNum[4].ToString();
+			pollingInProgress = false;
+		}
+		private void checkBoxStart_CheckedChanged(object sender, EventArgs e) {
+			pollingTimer.Enabled = checkBoxStart.Checked;
+		}
+		private void TimeTimer_Tick(object sender, EventArgs e) {
+			labelTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+		}
+		private void SelectMenu(int index) {
+			tabControl1.SelectedIndex = index;
+			panelMenu0.Visible = index == 0;
+			panelMenu1.Visible = index == 1;
+			panelMenu2.Visible = index == 2;
+		}
+		private void buttonDashboard_Click(object sender, EventArgs e) {
+			SelectMenu(0);
+		}
+		private void buttonObjects_Click(object sender, EventArgs e) {
+			SelectMenu(1);
+		}
+		private void buttonAlarms_Click(object sender, EventArgs e) {
+			SelectMenu(2);
+			DisplayFilteredActiveAlarmList();
+		}
+		private void buttonSettings_Click(object sender, EventArgs e) {
+			FormSettings formSettings = new FormSettings();
+			if (formSettings.ShowDialog() == DialogResult.OK) {
+				pollingTimer.Interval = Sm4dcSettings.Instance.ComPollingPeriod * 1000;
+			}
+			formSettings.Dispose();
+		}
 		private void buttonImportDevice_Click(object sender, EventArgs e) {
 			FormImport formImport = new FormImport();
 			if (formImport.ShowDialog() == DialogResult.OK) {
