@@ -547,6 +547,10 @@ namespace pridania.sm4dc
 			// only one checkbox in same row or the other to be checked
 			// if one checkbox checked uncheck the othe checkbox in the same row
 			// and visible thresold parameters in range width
+			// Mono raises this event while BuildTable adds the rows, before FillTable gives the
+			// checkboxes a value.
+			if (checkboxThren.Value == null || checkboxStren.Value == null)
+				return;
 			if (e.RowIndex == _thren) // threshold check
 			{
 				// Setting the other checkbox's Value raises this handler again for that row, which

@@ -283,10 +283,12 @@ newNode.Name = "Location" + index;
 					DisplayFilteredObjectList(false);
 				} else {
 					// This branch handles a non-root location. The location object is unregistered
-					// before its node is removed from the tree.
+					// before its node is removed from the tree, and its parent is taken before the
+					// removal moves the selection.
+					var parent = treeView1.SelectedNode.Parent;
 					sm4dcTreeObjectList.RemoveNode(treeView1.SelectedNode);
 					treeView1.SelectedNode.Remove();
-					sm4dcTreeObjectList.UpdateNode(treeView1.SelectedNode.Parent);
+					sm4dcTreeObjectList.UpdateNode(parent);
 				}
 				Cursor.Current = Cursors.Default;
 			}
@@ -357,18 +359,19 @@ Sm4dcAlarmObject newAlarmObject = alarmActiveList.UpdateSnmpObjectAlarmState(snm
 		private void moveUpToolStripMenuItem_Click(object sender, EventArgs e) {
 			var item = treeView1.SelectedNode;
 			var parent = treeView1.SelectedNode.Parent;
-			// After Remove, item.Index no longer gives the node's old position, so the insert
-			// index depends on how TreeNode reports Index once the node is detached.
+			// The index is taken before Remove, because a detached node reports no position.
+			var index = item.Index;
 			item.Remove();
-			parent.Nodes.Insert(item.Index - 1, item);
+			parent.Nodes.Insert(index - 1, item);
 			treeView1.SelectedNode = item;
 			sm4dcTreeObjectList.UpdateNode(parent);
 		}
 		private void moveDownToolStripMenuItem_Click(object sender, EventArgs e) {
 			var item = treeView1.SelectedNode;
 			var parent = treeView1.SelectedNode.Parent;
+			var index = item.Index;
 			item.Remove();
-			parent.Nodes.Insert(item.Index + 1, item);
+			parent.Nodes.Insert(index + 1, item);
 			treeView1.SelectedNode = item;
 			sm4dcTreeObjectList.UpdateNode(parent);
 		}
