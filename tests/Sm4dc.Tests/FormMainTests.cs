@@ -53,7 +53,11 @@ namespace pridania.sm4dc.Tests
 
     void Rename(TreeNode node, string label)
     {
-      Ui.Call(main, "treeView1_AfterLabelEdit", Tree, new NodeLabelEditEventArgs(node, label));
+      Tree.LabelEdit = true;
+      if (!node.IsEditing) node.BeginEdit();
+      Ui.Pump();
+      Tree.Controls.OfType<TextBox>().Single().Text = label;
+      node.EndEdit(false);
       Ui.Pump();
     }
 
@@ -335,6 +339,7 @@ namespace pridania.sm4dc.Tests
     {
       var period = Sm4dcSettings.Instance.ComPollingPeriod;
       Sm4dcSettings.Instance.ComPollingPeriod = 7;
+      Sm4dcSettings.Instance.MailCredentialPassword = "pa$$";
       SetAgent("150");
       AddLocation(AddLocation(Tree.Nodes[0], "Room"), "Rack");
       AddObject("Level", Writable, thresholds: true);
@@ -343,8 +348,11 @@ namespace pridania.sm4dc.Tests
       Ui.Pump(1500);
       main.Close();
       Sm4dcSettings.Instance.ComPollingPeriod = period;
+      Sm4dcSettings.Instance.MailCredentialPassword = "";
       main = Open();
       Assert.Equal(7, Sm4dcSettings.Instance.ComPollingPeriod);
+      Assert.Equal("pa$$", Sm4dcSettings.Instance.MailCredentialPassword);
+      Assert.DoesNotContain("pa$$", File.ReadAllText(Path.Combine(AppDataFixture.AppData, "sm4dc_project.xml")));
       Assert.Equal(7000, Ui.Get<Timer>(main, "pollingTimer").Interval);
       var rack = Tree.Nodes[0].Nodes[0].Nodes[0];
       Assert.Equal("Rack", rack.Text);
@@ -355,7 +363,51 @@ namespace pridania.sm4dc.Tests
       Poll();
       Assert.Single(ActiveAlarms);
       Sm4dcSettings.Instance.ComPollingPeriod = period;
+      Sm4dcSettings.Instance.MailCredentialPassword = "";
       SetAgent("50");
+    }
+
+    /// <summary>The mail sink prints each mail with its base64 body line by line.</summary>
+    static string LastMailBody()
+    {
+      var mail = File.ReadAllText(Peers.MailLog).Split(new[] { "MESSAGE FOLLOWS" }, StringSplitOptions.None).Last();
+      var body = mail.Substring(mail.IndexOf("b''")).Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("b'") && l.Length > 3);
+      return System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(string.Concat(body.Select(l => l.Substring(2, l.Length - 3)))));
+    }
+
+    [Fact]
+    public void AlarmChangesSendOneMailAndTheRestWhenTheMailTimerFires()
+    {
+      var s = Sm4dcSettings.Instance;
+      s.MailEnableOnAlarm = true;
+      s.MailSmtpServer = Peers.Host;
+      s.MailSmtpPort = Peers.SmtpPort;
+      s.MailTo = "ops@example.com";
+      Ui.Get<Timer>(main, "mailTimer").Enabled = false;
+      int Mails() => File.ReadAllText(Peers.MailLog).Split(new[] { "- alarm changes" }, StringSplitOptions.None).Length - 1;
+      var before = Mails();
+      try
+      {
+        SetAgent("150");
+        AddLocation(Tree.Nodes[0], "Room");
+        AddObject("Level", Writable, thresholds: true);
+        Poll();
+        Ui.WaitFor(() => Mails() == before + 1);
+        Assert.Contains("Active warnings: 1", LastMailBody());
+        SetAgent("250");
+        Poll();
+        SetAgent("50");
+        Poll();
+        Ui.Pump(1000);
+        Assert.Equal(before + 1, Mails());
+        Click("MailTimer_Tick");
+        Ui.WaitFor(() => Mails() == before + 2);
+      }
+      finally
+      {
+        s.MailEnableOnAlarm = false;
+        SetAgent("50");
+      }
     }
 
     [Fact]
