@@ -438,6 +438,63 @@ namespace pridania.sm4dc.Tests
     }
 
     [Fact]
+    public void ExportedObjectsImportIntoTheSelectedLocationWithTheTypedConnection()
+    {
+      var path = Path.Combine(Path.GetTempPath(), "sm4dc-model.xml");
+      AddLocation(Tree.Nodes[0], "A");
+      AddObject("Temp", Writable, thresholds: true);
+      AddObject("Descr", ".1.3.6.1.2.1.1.1.0");
+      SelectRows(0, 1);
+      Ui.OnModal(f => { Ui.Find<TextBox>(f, "textBoxFile").Text = path; Ui.Find<Button>(f, "buttonOk").PerformClick(); });
+      Click("ExportAsDeviceModelToolStripMenuItem_Click");
+      var b = AddLocation(Tree.Nodes[0], "B");
+      Ui.OnModal(f =>
+      {
+        Ui.Find<TextBox>(f, "textBoxFile").Text = path;
+        Ui.Find<ComboBox>(f, "comboBoxSnmpVer").SelectedItem = "v2c";
+        Ui.Find<TextBox>(f, "textBoxIp").Text = Peers.Host;
+        Ui.Find<TextBox>(f, "textBoxPort").Text = Peers.SnmpPort.ToString();
+        Ui.Find<Button>(f, "buttonOk").PerformClick();
+      });
+      Click("buttonImportDevice_Click");
+      File.Delete(path);
+      var imported = ((Sm4dcTreeObject)b.Tag).SnmpObjects;
+      Assert.Equal(new[] { "Temp", "Descr" }, imported.Select(o => o.Name));
+      Assert.True(imported[0].ThresEn);
+      Assert.Equal(200, imported[0].ValueHH);
+      Assert.All(imported, o => Assert.Equal(2, o.SnmpVer));
+      Assert.All(imported, o => Assert.Equal("PRIDANIA System /B", o.Location));
+      Assert.Equal(2, Grid.SelectedRows.Count);
+    }
+
+    [Fact]
+    public void SettingsChangeThePollingPeriod()
+    {
+      var period = Sm4dcSettings.Instance.ComPollingPeriod;
+      Ui.OnModal(f => { Ui.Find<TextBox>(f, "textBoxPollingPeriod").Text = "3"; Ui.Find<Button>(f, "buttonOk").PerformClick(); });
+      Click("buttonSettings_Click");
+      Assert.Equal(3000, Ui.Get<Timer>(main, "pollingTimer").Interval);
+      Sm4dcSettings.Instance.ComPollingPeriod = period;
+    }
+
+    [Fact]
+    public void ChartOfTheSelectedObjectsFollowsThePolls()
+    {
+      SetAgent("50");
+      AddLocation(Tree.Nodes[0], "A");
+      AddObject("Level", Writable);
+      AddObject("Level x10", Writable);
+      AddObject("Descr", ".1.3.6.1.2.1.1.1.0");
+      Poll();
+      Poll();
+      SelectRows(0, 1, 2);
+      int[] counts = null;
+      Ui.OnModal(f => { counts = ((FormChart)f).GetSeries().Select(s => s.Count).ToArray(); f.Close(); });
+      Ui.Call(main, "dataGridView1_CellDoubleClick", Grid, new DataGridViewCellEventArgs(1, 0));
+      Assert.Equal(new[] { 2, 2, 0 }, counts);
+    }
+
+    [Fact]
     public void StartsOnTheDashboardWithTheRootLocation()
     {
       Assert.Equal(0, Ui.Get<TabControl>(main, "tabControl1").SelectedIndex);
