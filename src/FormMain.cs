@@ -50,8 +50,9 @@ namespace pridania.sm4dc {
 			treeView1.SelectedNode = treeView1.Nodes[0];
 			DisplayFilteredObjectList(false);
 			DisplayFilteredActiveAlarmList();
-			labelAll.Text = CalculateObjectsNumber()[0].ToString();
-			labelUnmon.Text = CalculateObjectsNumber()[4].ToString();
+			List<int> snmpNum = CalculateObjectsNumber();
+			labelAll.Text = snmpNum[0].ToString();
+			labelUnmon.Text = snmpNum[4].ToString();
 		}
 		private void FormMain_FormClosing(object sender, FormClosingEventArgs e) {
 			pollingTimer.Enabled = false;
