@@ -167,6 +167,7 @@ namespace pridania.sm4dc.Tests
 		[InlineData(Peers.NoAgentPort, false)]
 		public void TestMailUsesTypedSettings(int port, bool sent)
 		{
+			int savedPort = Sm4dcSettings.Instance.MailSmtpPort;
 			using (FormSettings form = new FormSettings())
 			{
 				form.Show();
@@ -179,7 +180,7 @@ namespace pridania.sm4dc.Tests
 				string result = Find<Label>(form, "labelTestMail").Text;
 				Assert.NotEqual("", result);
 				Assert.Equal(sent, result.StartsWith("The test mail was sent"));
-				Assert.NotEqual(port, Sm4dcSettings.Instance.MailSmtpPort);
+				Assert.Equal(savedPort, Sm4dcSettings.Instance.MailSmtpPort);
 			}
 		}
 	}

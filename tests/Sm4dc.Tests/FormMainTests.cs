@@ -379,6 +379,7 @@ namespace pridania.sm4dc.Tests
     public void AlarmChangesSendOneMailAndTheRestWhenTheMailTimerFires()
     {
       var s = Sm4dcSettings.Instance;
+      var (server, port, to) = (s.MailSmtpServer, s.MailSmtpPort, s.MailTo);
       s.MailEnableOnAlarm = true;
       s.MailSmtpServer = Peers.Host;
       s.MailSmtpPort = Peers.SmtpPort;
@@ -406,6 +407,7 @@ namespace pridania.sm4dc.Tests
       finally
       {
         s.MailEnableOnAlarm = false;
+        (s.MailSmtpServer, s.MailSmtpPort, s.MailTo) = (server, port, to);
         SetAgent("50");
       }
     }
