@@ -79,6 +79,60 @@ namespace pridania.sm4dc.Tests
             Assert.Equal("Object is offline.", o.Error);
         }
 
+        private static void Set(string oid, string value)
+        {
+            var w = Obj(1, oid);
+            Assert.True(w.SnmpGetRequest(), w.Error);
+            Assert.True(w.SnmpSetRequest(value), w.Error);
+        }
+
+        // The scaled value (a*x+b) moves between bands only once it passes a limit by the hysteresis.
+        [Fact]
+        public void ThresholdBandsHoldWithinTheHysteresis()
+        {
+            var o = Obj(1, IntOid);
+            o.ThresEn = true;
+            o.A = 0.1;
+            (o.ValueLL, o.ValueL, o.ValueH, o.ValueHH, o.Hysteresis) = (0, 10, 100, 200, 0.5);
+            try
+            {
+                foreach (var (raw, value, status) in new[] { ("1010", "101", 11), ("998", "99.8", 11), ("994", "99.4", 10), ("3", "0.3", -11), ("-10", "-1", -12), ("2010", "201", 12) })
+                {
+                    Set(IntOid, raw);
+                    Assert.True(o.SnmpGetRequest(), o.Error);
+                    Assert.Equal(value, o.Value);
+                    Assert.Equal(status, o.Status);
+                }
+            }
+            finally
+            {
+                Set(IntOid, "50");
+            }
+        }
+
+        // Text checks give 20 for the normal text, 21 for the warning text and 22 for the failure text or any other.
+        [Fact]
+        public void TextChecksGiveNormalWarningAndFailure()
+        {
+            const string textOid = ".1.3.6.1.4.1.99999.2.0";
+            var o = Obj(2, textOid);
+            o.StrCheckEn = true;
+            (o.StrNormal, o.StrWarning, o.StrFailure) = ("normal", "warn", "fail");
+            try
+            {
+                foreach (var (text, status) in new[] { ("normal", 20), ("warn", 21), ("fail", 22), ("other", 22) })
+                {
+                    Set(textOid, text);
+                    Assert.True(o.SnmpGetRequest(), o.Error);
+                    Assert.Equal(status, o.Status);
+                }
+            }
+            finally
+            {
+                Set(textOid, "normal");
+            }
+        }
+
         // GetNextObject walks all six tables of stubs/snmpd/ec335.conf in list order and ends with "done".
         [Fact]
         public void Ec335WalkVisitsEveryRowAndEndsDone()
