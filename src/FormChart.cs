@@ -41,10 +41,9 @@ namespace pridania.sm4dc
 		public FormChart(System.Windows.Forms.Timer pollingTimer, List<Sm4dcSnmpObject> snmpList)
 		{
 			InitializeComponent();
-			snmpObjects = (snmpList ?? new List<Sm4dcSnmpObject>()).Where(o => o != null).ToList();
+			snmpObjects = snmpList;
 			timer = pollingTimer;
-			if (timer != null)
-				timer.Tick += PollingTimer_Tick;
+			timer.Tick += PollingTimer_Tick;
 
 			this.Text = Application.ProductName;
 			labelTitle.Text = "Charts";
@@ -57,8 +56,7 @@ namespace pridania.sm4dc
 
 		void FormChart_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			if (timer != null)
-				timer.Tick -= PollingTimer_Tick;
+			timer.Tick -= PollingTimer_Tick;
 		}
 
 		/// <summary>
@@ -68,7 +66,7 @@ namespace pridania.sm4dc
 		internal static List<KeyValuePair<DateTime, double>> GetPoints(Sm4dcSnmpObject so)
 		{
 			List<KeyValuePair<DateTime, double>> points = new List<KeyValuePair<DateTime, double>>();
-			if (so == null || so.Parent == null || so.Parent.DataObjects == null || so.Name == null)
+			if (so.Parent == null)
 				return points;
 			foreach (object row in so.Parent.DataObjects.ToList())
 			{
@@ -155,14 +153,6 @@ namespace pridania.sm4dc
 						g.DrawEllipse(pen, pts[0].X - 2, pts[0].Y - 2, 4, 4);
 				}
 			}
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			// Also covers a form that is disposed without having been shown and closed.
-			if (disposing && timer != null)
-				timer.Tick -= PollingTimer_Tick;
-			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()

@@ -31,8 +31,7 @@ namespace pridania.sm4dc
 		public FormExport(List<Sm4dcSnmpObject> snmpList)
 		{
 			InitializeComponent();
-			// Rows without an object behind them are left out.
-			snmpObjects = (snmpList ?? new List<Sm4dcSnmpObject>()).Where(o => o != null).ToList();
+			snmpObjects = snmpList;
 
 			this.Text = Application.ProductName;
 			labelTitle.Text = "Export objects as device model";
