@@ -190,7 +190,8 @@ namespace pridania.sm4dc
 			_thren = dataGridView1.Rows.Add(new object[] { "Check snmp value against thresholds" });
 			dataGridView1.Rows[_thren].Cells[1] = checkboxThren;
 			// CheckState values serve as the true and false values, so the handlers compare
-			// against CheckState and OK can cast Value to CheckState.
+			// against CheckState and OK can cast Value to CheckState (the value changed handler
+			// turns the bool that a click leaves under Mono into CheckState).
 			checkboxThren.TrueValue = CheckState.Checked;
 			checkboxThren.FalseValue = CheckState.Unchecked;
 		
@@ -541,6 +542,14 @@ namespace pridania.sm4dc
 			}
 		}
 	
+		void DataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+		{
+			// Mono's checkbox click changes the shown state without making the cell dirty, so the
+			// click is committed here to reach the cell value changed handler at once.
+			if (e.RowIndex == _thren || e.RowIndex == _stren)
+				dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
+		}
+
 		void DataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
 			// checkbox 3 state mouse click logic
@@ -549,8 +558,16 @@ namespace pridania.sm4dc
 			// and visible thresold parameters in range width
 			// Mono raises this event while BuildTable adds the rows, before FillTable gives the
 			// checkboxes a value.
-			if (checkboxThren.Value == null || checkboxStren.Value == null)
+			if ((e.RowIndex == _thren && checkboxThren.Value == null) || (e.RowIndex == _stren && checkboxStren.Value == null))
 				return;
+			// A click under Mono commits the bool that the checkbox shows rather than its TrueValue
+			// or FalseValue; it is turned into that CheckState, which raises this handler again.
+			var cell = dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex];
+			if (cell.Value is bool)
+			{
+				cell.Value = (bool)cell.Value ? CheckState.Checked : CheckState.Unchecked;
+				return;
+			}
 			if (e.RowIndex == _thren) // threshold check
 			{
 				// Setting the other checkbox's Value raises this handler again for that row, which
@@ -952,6 +969,7 @@ namespace pridania.sm4dc
 			this.dataGridView1.Size = new Size(884, 581);
 			this.dataGridView1.TabIndex = 0;
 			this.dataGridView1.CellClick += new DataGridViewCellEventHandler(this.DataGridView1_CellClick);
+			this.dataGridView1.CellContentClick += new DataGridViewCellEventHandler(this.DataGridView1_CellContentClick);
 			this.dataGridView1.CellEndEdit += new DataGridViewCellEventHandler(this.DataGridView1_CellEndEdit);
 			this.dataGridView1.CellValidating += new DataGridViewCellValidatingEventHandler(this.DataGridView1_CellValidating);
 			this.dataGridView1.CellValueChanged += new DataGridViewCellEventHandler(this.DataGridView1_CellValueChanged);

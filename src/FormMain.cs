@@ -17,6 +17,7 @@ namespace pridania.sm4dc {
 		private List<Sm4dcSnmpObject> objectDisplayList = new List<Sm4dcSnmpObject>();
 		private SortableBindingList<Sm4dcAlarmObject> alarmHistoricalDisplayList;
 		private bool pollingInProgress;
+		private List<DataGridViewRow> rightClickRows = new List<DataGridViewRow>();
 
 		public FormMain() {
 			InitializeComponent();
@@ -72,6 +73,9 @@ namespace pridania.sm4dc {
 		private void FilterObjectList(string filter) {
 			filter = filter.ToLower();
 			objectDisplayList = objectDisplayList.Where(o => (o.Name + " " + o.Unit + " " + o.Device + " " + o.IpAddress + " " + o.Oid + " " + o.Value + " " + o.Location).ToLower().Contains(filter)).ToList();
+			// Mono's grid rebuilds its rows at the old list position, which throws when the new
+			// list is shorter but not empty, so the position goes to the first row first.
+			sm4dcSnmpObjectBindingSource.Position = 0;
 			sm4dcSnmpObjectBindingSource.DataSource = objectDisplayList;
 			dataGridView1.ClearSelection();
 			toolStripStatusLabel1.Text = treeView1.SelectedNode.FullPath;
@@ -290,6 +294,10 @@ newNode.Name = "Location" + index;
 					sm4dcTreeObjectList.RemoveNode(treeView1.SelectedNode);
 					treeView1.SelectedNode.Remove();
 					sm4dcTreeObjectList.UpdateNode(parent);
+					// Under Mono the removal may leave no node selected and raises no AfterSelect,
+					// so the parent is selected and its objects shown.
+					treeView1.SelectedNode = parent;
+					DisplayFilteredObjectList(false);
 				}
 				Cursor.Current = Cursors.Default;
 			}
@@ -638,6 +646,13 @@ var snmpList = new List<Sm4dcSnmpObject>();
 			formChart.ShowDialog();
 			formChart.Dispose();
 		}
+		private void dataGridView1_MouseDown(object sender, MouseEventArgs e) {
+			// Mono's grid makes the row under a right click the only selected one before MouseUp,
+			// so the selection that the click lands in is kept here for MouseUp.
+			if (e.Button == MouseButtons.Right) {
+				rightClickRows = dataGridView1.SelectedRows.Cast<DataGridViewRow>().ToList();
+			}
+		}
 		private void dataGridView1_MouseUp(object sender, MouseEventArgs e) {
 			if (e.Button != MouseButtons.Right) {
 				return;
@@ -649,7 +664,8 @@ var snmpList = new List<Sm4dcSnmpObject>();
 			} else {
 				// The multi-object menu is shown only when the click lands inside an existing
 				// multi-row selection. Otherwise the clicked row becomes the only current row.
-				if (dataGridView1.SelectedRows.Count > 1 && dataGridView1.SelectedRows.Contains(dataGridView1.Rows[hitTest.RowIndex])) {
+				if (rightClickRows.Count > 1 && rightClickRows.Contains(dataGridView1.Rows[hitTest.RowIndex])) {
+					rightClickRows.ForEach(row => row.Selected = true);
 					cmsDataGridViewMulti.Show(dataGridView1, new Point(e.X, e.Y));
 				} else {
 					dataGridView1.CurrentCell = dataGridView1.Rows[hitTest.RowIndex].Cells[1];

@@ -65,7 +65,12 @@ namespace pridania.sm4dc.Tests
     {
       var grid = Ui.Find<DataGridView>(dialog, "dataGridView1");
       foreach (var v in values)
-        grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == v.Key).Cells[1].Value = v.Value;
+      {
+        var row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == v.Key);
+        // A check box is ticked by a click on it, as a user does.
+        if (v.Value is CheckState) Ui.ClickCell(grid, 1, row.Index);
+        else row.Cells[1].Value = v.Value;
+      }
       Ui.Find<Button>(dialog, "buttonOk").PerformClick();
     }
 
@@ -114,6 +119,16 @@ namespace pridania.sm4dc.Tests
     {
       Grid.ClearSelection();
       foreach (var r in rows) Grid.Rows[r].Selected = true;
+    }
+
+    /// <summary>Right-clicks a grid row and gives the name of the menu that shows.</summary>
+    string RightClick(int row)
+    {
+      Ui.ClickCell(Grid, 1, row, MouseButtons.Right);
+      var menu = new[] { "cmsDataGridView", "cmsDataGridViewMulti" }.Single(m => Ui.Get<ContextMenuStrip>(main, m).Visible);
+      Ui.Pump();
+      Ui.Get<ContextMenuStrip>(main, menu).Close();
+      return menu;
     }
 
     [Fact]
@@ -166,6 +181,8 @@ namespace pridania.sm4dc.Tests
       Click("DeleteLocationToolStripMenuItem_Click");
       Assert.Empty(Tree.Nodes[0].Nodes);
       Assert.Single(Locations);
+      Assert.Same(Tree.Nodes[0], Tree.SelectedNode);
+      Assert.Empty(Grid.Rows);
       Assert.False(Directory.Exists(Path.Combine(Data, "PRIDANIA System", "A")));
     }
 
@@ -217,25 +234,32 @@ namespace pridania.sm4dc.Tests
     public void EditsAndDeletesOneOrSeveralObjects()
     {
       AddLocation(Tree.Nodes[0], "A");
-      var t = AddObject("Temp", ".1.3.6.1.2.1.1.1.0");
+      var t = AddObject("Temp", ".1.3.6.1.2.1.1.1.0", thresholds: true);
       var v = AddObject("Volt", ".1.3.6.1.2.1.1.5.0");
+      AddObject("Amp", ".1.3.6.1.2.1.1.1.0");
       SelectRows(0);
-      Ui.OnModal(f => FillEditSnmp(f, new Dictionary<string, object> { { "Unit", "C" } }));
+      Ui.OnModal(f => FillEditSnmp(f, new Dictionary<string, object> { { "Unit", "C" }, { "Check snmp value against defined text", CheckState.Checked } }));
       Click("EditObjectToolStripMenuItem_Click");
       Assert.Equal("C", t.Unit);
+      Assert.True(t.StrCheckEn);
+      Assert.False(t.ThresEn);
       SelectRows(0, 1);
+      Assert.Equal("cmsDataGridViewMulti", RightClick(1));
+      Assert.Equal(2, Grid.SelectedRows.Count);
       Ui.OnModal(f => FillEditSnmp(f, new Dictionary<string, object> { { "Unit", "V" } }));
-      Click("EditObjectsToolStripMenuItem_Click");
+      Ui.Get<ToolStripMenuItem>(main, "editObjectsToolStripMenuItem").PerformClick();
       Assert.Equal("V", t.Unit);
       Assert.Equal("V", v.Unit);
-      SelectRows(0);
+      SelectRows(0, 1);
+      Assert.Equal("cmsDataGridView", RightClick(2));
+      Assert.Equal(2, Assert.Single(Grid.SelectedRows.Cast<DataGridViewRow>()).Index);
       Ui.Answer(DialogResult.Yes);
       Click("DeleteObjectToolStripMenuItem_Click");
-      Assert.Equal(new[] { "Volt" }, ((Sm4dcTreeObject)Tree.SelectedNode.Tag).SnmpObjects.Select(o => o.Name));
-      AddObject("Amp", ".1.3.6.1.2.1.1.1.0");
+      Assert.Equal(new[] { "Temp", "Volt" }, ((Sm4dcTreeObject)Tree.SelectedNode.Tag).SnmpObjects.Select(o => o.Name));
       SelectRows(0, 1);
+      RightClick(0);
       Ui.Answer(DialogResult.Yes);
-      Click("DeleteObjectsToolStripMenuItem_Click");
+      Ui.Get<ToolStripMenuItem>(main, "deleteObjectsToolStripMenuItem").PerformClick();
       Assert.Empty(((Sm4dcTreeObject)Tree.SelectedNode.Tag).SnmpObjects);
       Assert.Empty(Grid.Rows);
     }

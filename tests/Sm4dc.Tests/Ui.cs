@@ -37,6 +37,19 @@ namespace pridania.sm4dc.Tests
       timer.Start();
     }
 
+    /// <summary>
+    /// A click on a grid cell as the window system sends it: the button's down and up messages
+    /// go through the grid's own message handling.
+    /// </summary>
+    public static void ClickCell(DataGridView grid, int column, int row, MouseButtons button = MouseButtons.Left)
+    {
+      var r = grid.GetCellDisplayRectangle(column, row, false);
+      var at = (IntPtr)(((r.Y + r.Height / 2) << 16) | (r.X + r.Width / 2));
+      var down = button == MouseButtons.Left ? 0x201 : 0x204; // WM_LBUTTONDOWN, WM_RBUTTONDOWN; up is the next
+      Call(grid, "WndProc", Message.Create(grid.Handle, down, (IntPtr)(button == MouseButtons.Left ? 1 : 2), at));
+      Call(grid, "WndProc", Message.Create(grid.Handle, down + 1, IntPtr.Zero, at));
+    }
+
     public static void Answer(DialogResult result) => OnModal(f => f.DialogResult = result);
 
     public static void Pump(int ms = 100)
