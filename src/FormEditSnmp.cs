@@ -471,14 +471,8 @@ namespace pridania.sm4dc
 
 			if (e.RowIndex == _name) // name
 			{
-				// Only a single object opened with a location gets a unique name, and the typed
-				// text is replaced in the cell by what CreateUniqueName returns.
-				if (SnmpObjectList.Count == 1 && location != null)
-				{
-					// this function returns unique name inside thi same TreeObjet location
-					// if value is not registered it returns the same name
-					dataGridView1.Rows[_name].Cells[1].Value = location.CreateUniqueName(SnmpObjectList[0], e.FormattedValue.ToString());
-				}
+				// The typed text is committed to the cell after this handler, which would overwrite
+				// a value set here, so the name is made unique in CellEndEdit.
 			}
 			else if (e.RowIndex == _ip) // ip address
 			{
@@ -531,6 +525,14 @@ namespace pridania.sm4dc
 			// message once the cell is accepted.
 			dataGridView1.Rows[e.RowIndex].ErrorText = string.Empty;
 			labelError.Text = dataGridView1.Rows[e.RowIndex].ErrorText;
+			// Only a single object opened with a location gets a unique name, and the committed
+			// text is replaced in the cell by what CreateUniqueName returns.
+			if (e.RowIndex == _name && SnmpObjectList.Count == 1 && location != null)
+			{
+				// this function returns unique name inside thi same TreeObjet location
+				// if value is not registered it returns the same name
+				dataGridView1.Rows[_name].Cells[1].Value = location.CreateUniqueName(SnmpObjectList[0], CheckForNull(dataGridView1.Rows[_name].Cells[1].Value));
+			}
 		}
 
 		void DataGridView1_CurrentCellDirtyStateChanged(object sender, EventArgs e)

@@ -39,16 +39,20 @@ namespace pridania.sm4dc
                 // EnableOnChangeEvent and not once per object.
                 alarmActiveList.DisableOnChangeEvent();
 
-                var treeObj = (Sm4dcTreeObject)treeView1.SelectedNode.Tag;
+                // Objects shown from all sublocations are removed from their own locations.
+                var treeObjs = dataGridView1.SelectedRows.Cast<DataGridViewRow>().Select(r => ((Sm4dcSnmpObject)r.DataBoundItem).Parent).Distinct().ToList();
                 foreach (var row in dataGridView1.SelectedRows)
                 {
                     var snmpObj = (Sm4dcSnmpObject)((DataGridViewRow)row).DataBoundItem;
-                    treeObj.RemoveSnmpObject(snmpObj);
+                    snmpObj.Parent.RemoveSnmpObject(snmpObj);
                     alarmActiveList.RemoveAlarmObject(snmpObj, false);
                 }
 
-                treeObj.PrepareNewCsvFile();
-                treeObj.UpdateTreeObjectState();
+                foreach (var treeObj in treeObjs)
+                {
+                    treeObj.PrepareNewCsvFile();
+                    treeObj.UpdateTreeObjectState();
+                }
 
                 alarmActiveList.EnableOnChangeEvent(true);
                 DisplayFilteredObjectList();

@@ -152,14 +152,17 @@ namespace pridania.sm4dc {
 				selectedTreeObject.PrepareNewCsvFile();
 				DisplayFilteredObjectList(false);
 
-				// Rows are looked up through objectDisplayList, so this depends on
-				// DisplayFilteredObjectList having just put every imported object into the
-				// displayed list.
+				// Rows are looked up through objectDisplayList. An imported object that is hidden
+				// by the current filter gets index -1 and is not selected.
 				foreach (Sm4dcSnmpObject snmpObject in formImport.ImportList) {
-					dataGridView1.Rows[objectDisplayList.IndexOf(snmpObject)].Selected = true;
+					if (objectDisplayList.IndexOf(snmpObject) != -1) {
+						dataGridView1.Rows[objectDisplayList.IndexOf(snmpObject)].Selected = true;
+					}
 				}
 				// Last() throws if ImportList is empty.
-				dataGridView1.FirstDisplayedScrollingRowIndex = objectDisplayList.IndexOf(formImport.ImportList.Last());
+				if (objectDisplayList.IndexOf(formImport.ImportList.Last()) != -1) {
+					dataGridView1.FirstDisplayedScrollingRowIndex = objectDisplayList.IndexOf(formImport.ImportList.Last());
+				}
 
 				Cursor.Current = Cursors.Default;
 			}
@@ -435,9 +438,9 @@ Sm4dcAlarmObject newAlarmObject = alarmActiveList.UpdateSnmpObjectAlarmState(snm
 		private void expandAlmToolStripMenuItem_Click(object sender, EventArgs e) {
 			var item = treeView1.SelectedNode;
 			foreach (Sm4dcTreeObject leave in sm4dcTreeObjectList) {
-				// This is a substring match on the full path, so sibling names that share a prefix
-				// also match. State images 1 and 2 are the ones treated as alarmed.
-				if (leave.Node.FullPath.Contains(item.FullPath)) {
+				// The selected node and its descendants are searched. State images 1 and 2 are
+				// the ones treated as alarmed.
+				if (leave.Node == item || ContainsNode(item, leave.Node)) {
 					if (leave.StateImageIndex == 1 || leave.StateImageIndex == 2) {
 						leave.Node.EnsureVisible();
 					}
@@ -704,7 +707,9 @@ var snmpList = new List<Sm4dcSnmpObject>();
 			int firstRow = dataGridView1.Rows.GetFirstRow(DataGridViewElementStates.Selected);
 			var snmpObject = (Sm4dcSnmpObject)dataGridView1.Rows[firstRow].DataBoundItem;
 			if (MessageBox.Show("Delete object" + Environment.NewLine + snmpObject.Name + "?", Application.ProductName, MessageBoxButtons.YesNo) == DialogResult.Yes) {
-				var treeObject = (Sm4dcTreeObject)treeView1.SelectedNode.Tag;
+				// The object's own location, which differs from the selected one when objects of
+				// all sublocations are shown.
+				var treeObject = snmpObject.Parent;
 				treeObject.RemoveSnmpObject(snmpObject);
 				treeObject.PrepareNewCsvFile();
 				treeObject.UpdateTreeObjectState();
@@ -713,8 +718,9 @@ var snmpList = new List<Sm4dcSnmpObject>();
 			}
 		}
 		private void EditObjectToolStripMenuItem_Click(object sender, EventArgs e) {
-			var treeObject = (Sm4dcTreeObject)treeView1.SelectedNode.Tag;
 			int firstRow = dataGridView1.Rows.GetFirstRow(DataGridViewElementStates.Selected);
+			// The name is kept unique in the object's own location.
+			var treeObject = ((Sm4dcSnmpObject)dataGridView1.Rows[firstRow].DataBoundItem).Parent;
 			FormEditSnmp formEditSnmp = new FormEditSnmp(treeObject, (Sm4dcSnmpObject)dataGridView1.Rows[firstRow].DataBoundItem, @"Edit snmp object");
 			if (formEditSnmp.ShowDialog() == DialogResult.OK) {
 				dataGridView1.Invalidate();

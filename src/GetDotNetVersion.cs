@@ -32,6 +32,16 @@ namespace pridania.sm4dc
           return "4.7";
         if (releaseKey >= 394802)
           return "4.6.2";
+        if (releaseKey >= 394254)
+          return "4.6.1";
+        if (releaseKey >= 393295)
+          return "4.6";
+        if (releaseKey >= 379893)
+          return "4.5.2";
+        if (releaseKey >= 378675)
+          return "4.5.1";
+        if (releaseKey >= 378389)
+          return "4.5";
         return "No 4.5 or later version detected";
       }
     }

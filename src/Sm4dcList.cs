@@ -74,10 +74,10 @@ namespace pridania.sm4dc
     }
     public bool SaveObjectsToCsvFile(List<T> list, string path, bool regional, string comment)
     {
-      Directory.CreateDirectory(Path.GetDirectoryName(path));
       CsvWriter csv;
       try
       {
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
         if (File.Exists(path))   // allow save file if has defined attribute
         {
           File.SetAttributes(path, FileAttributes.Normal);
@@ -99,7 +99,8 @@ namespace pridania.sm4dc
         File.SetAttributes(path, FileAttributes.ReadOnly);
         return true;
       }
-      catch (IOException ex)
+      // A path with no folder part or an invalid one throws ArgumentException, not IOException.
+      catch (System.Exception ex)
       {
         Error = "Writing file error: " + ex.ToString();
         return false;

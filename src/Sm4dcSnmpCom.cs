@@ -239,10 +239,11 @@ namespace pridania.sm4dc
                 }
                 else
                 {
-                    // SNMPv2 reports a missing object as an exception value, with error status
-                    // still 0. It is matched by its text and counted as a failure, which also ends
-                    // a GET-NEXT walk at the end of the MIB.
-                    if (packet.Pdu.VbList[0].Value.ToString() == "SNMP No-Such-Instance" ||
+                    // SNMPv2 reports a missing object or instance as an exception value, with error
+                    // status still 0. It is matched by its text and counted as a failure, which also
+                    // ends a GET-NEXT walk at the end of the MIB.
+                    if (packet.Pdu.VbList[0].Value.ToString() == "SNMP No-Such-Object" ||
+                        packet.Pdu.VbList[0].Value.ToString() == "SNMP No-Such-Instance" ||
                         packet.Pdu.VbList[0].Value.ToString() == "SNMP End-of-MIB-View")
                     {
                         TransErrorNo++;
@@ -271,11 +272,12 @@ namespace pridania.sm4dc
         {
             bool r = false;
             SnmpV1Packet response = null;
+            UdpTarget target = null;
             try
             {
                 // A new UDP target is opened for every request. An invalid IP text throws here and
                 // is turned into a communication error by the catch.
-                UdpTarget target =
+                target =
                     new UdpTarget(
                         (IPAddress)new SnmpSharpNet.IpAddress(IpAddress),
                         Port,
@@ -283,9 +285,6 @@ namespace pridania.sm4dc
                         Retry
                     );
                 response = (SnmpV1Packet)target.Request(CreateSnmpPdu(PduType.Get, null), CreateSnmpParam(SnmpVersion.Ver1, ReadCommunity));
-                // Close is skipped if Request throws, because the target is not disposed in a
-                // finally.
-                target.Close();
                 if (AnalizeV1Packet(response))
                 {
                     r = true;
@@ -295,6 +294,12 @@ namespace pridania.sm4dc
             {
                 Error = "Communication error: " + e.Message;
                 TransErrorNo++;
+            }
+            finally
+            {
+                // The socket is closed also when Request throws, e.g. on a timeout.
+                if (target != null)
+                    target.Close();
             }
             return r;
         }
@@ -303,9 +308,10 @@ namespace pridania.sm4dc
         {
             bool r = false;
             SnmpV2Packet response = null;
+            UdpTarget target = null;
             try
             {
-                UdpTarget target =
+                target =
                     new UdpTarget(
                         (IPAddress)new SnmpSharpNet.IpAddress(IpAddress),
                         Port,
@@ -313,7 +319,6 @@ namespace pridania.sm4dc
                         Retry
                     );
                 response = (SnmpV2Packet)target.Request(CreateSnmpPdu(PduType.Get, null), CreateSnmpParam(SnmpVersion.Ver2, ReadCommunity));
-                target.Close();
                 if (AnalizeV2Packet(response))
                 {
                     r = true;
@@ -323,6 +328,11 @@ namespace pridania.sm4dc
             {
                 Error = "Communication error: " + e.Message;
                 TransErrorNo++;
+            }
+            finally
+            {
+                if (target != null)
+                    target.Close();
             }
             return r;
         }
@@ -331,9 +341,10 @@ namespace pridania.sm4dc
         {
             bool r = false;
             SnmpV1Packet response = null;
+            UdpTarget target = null;
             try
             {
-                UdpTarget target =
+                target =
                     new UdpTarget(
                         (IPAddress)new SnmpSharpNet.IpAddress(IpAddress),
                         Port,
@@ -341,7 +352,6 @@ namespace pridania.sm4dc
                         Retry
                     );
                 response = (SnmpV1Packet)target.Request(CreateSnmpPdu(PduType.GetNext, null), CreateSnmpParam(SnmpVersion.Ver1, ReadCommunity));
-                target.Close();
                 if (AnalizeV1Packet(response))
                 {
                     r = true;
@@ -351,6 +361,11 @@ namespace pridania.sm4dc
             {
                 Error = "Communication error: " + e.Message;
                 TransErrorNo++;
+            }
+            finally
+            {
+                if (target != null)
+                    target.Close();
             }
             return r;
         }
@@ -359,9 +374,10 @@ namespace pridania.sm4dc
         {
             bool r = false;
             SnmpV2Packet response = null;
+            UdpTarget target = null;
             try
             {
-                UdpTarget target =
+                target =
                     new UdpTarget(
                         (IPAddress)new SnmpSharpNet.IpAddress(IpAddress),
                         Port,
@@ -369,7 +385,6 @@ namespace pridania.sm4dc
                         Retry
                     );
                 response = (SnmpV2Packet)target.Request(CreateSnmpPdu(PduType.GetNext, null), CreateSnmpParam(SnmpVersion.Ver2, ReadCommunity));
-                target.Close();
                 if (AnalizeV2Packet(response))
                 {
                     r = true;
@@ -380,6 +395,11 @@ namespace pridania.sm4dc
                 Error = "Communication error: " + e.Message;
                 TransErrorNo++;
             }
+            finally
+            {
+                if (target != null)
+                    target.Close();
+            }
             return r;
         }
 
@@ -387,9 +407,10 @@ namespace pridania.sm4dc
         {
             bool r = false;
             SnmpV1Packet response = null;
+            UdpTarget target = null;
             try
             {
-                UdpTarget target =
+                target =
                     new UdpTarget(
                         (IPAddress)new SnmpSharpNet.IpAddress(IpAddress),
                         Port,
@@ -397,7 +418,6 @@ namespace pridania.sm4dc
                         Retry
                     );
                 response = (SnmpV1Packet)target.Request(CreateSnmpPdu(PduType.Set, value), CreateSnmpParam(SnmpVersion.Ver1, WriteCommunity));
-                target.Close();
                 if (AnalizeV1Packet(response))
                 {
                     r = true;
@@ -409,6 +429,11 @@ namespace pridania.sm4dc
                 Error = "Communication error: " + e.Message;
                 TransErrorNo++;
             }
+            finally
+            {
+                if (target != null)
+                    target.Close();
+            }
             return r;
         }
 
@@ -416,9 +441,10 @@ namespace pridania.sm4dc
         {
             bool r = false;
             SnmpV2Packet response = null;
+            UdpTarget target = null;
             try
             {
-                UdpTarget target =
+                target =
                     new UdpTarget(
                         (IPAddress)new SnmpSharpNet.IpAddress(IpAddress),
                         Port,
@@ -426,7 +452,6 @@ namespace pridania.sm4dc
                         Retry
                     );
                 response = (SnmpV2Packet)target.Request(CreateSnmpPdu(PduType.Set, value), CreateSnmpParam(SnmpVersion.Ver2, WriteCommunity));
-                target.Close();
                 if (AnalizeV2Packet(response))
                 {
                     r = true;
@@ -436,6 +461,11 @@ namespace pridania.sm4dc
             {
                 Error = "Communication error: " + e.Message;
                 TransErrorNo++;
+            }
+            finally
+            {
+                if (target != null)
+                    target.Close();
             }
             return r;
         }

@@ -14,10 +14,10 @@ namespace pridania.sm4dc
     public class Sm4dcSnmpObject : Sm4dcSnmpCom
     {
         /// <summary>
-        /// A shared generator gives each instance a unique ID for the process's lifetime; IDs are
-        /// not persisted.
+        /// A shared counter gives each instance a unique ID for the process's lifetime; IDs are
+        /// not persisted. Unlike an ObjectIDGenerator, it keeps no reference to the instances.
         /// </summary>
-        static ObjectIDGenerator ObjectIDGenerator = new ObjectIDGenerator();
+        static long lastId;
         private string _name;
         private string _value;
         private string oid;
@@ -91,10 +91,9 @@ namespace pridania.sm4dc
 
         public Sm4dcSnmpObject() : base()
         {
-            bool firstTime;
             // Name is set after ID, so NameChanged has no subscribers yet and does not fire from
             // the constructor.
-            ID = ObjectIDGenerator.GetId(this, out firstTime);
+            ID = System.Threading.Interlocked.Increment(ref lastId);
             Name = "";
             Unit = "";
             Location = "";
@@ -126,8 +125,9 @@ namespace pridania.sm4dc
         private int Checkthresholds(double val, double ll, double l, double h, double hh, double hys, int status)
         {
             int ret = 0;
-            // Status 0 (never checked) and 1 (no checking) use the same bands as normal.
-            if ((status == 0) || (status == 1))
+            // Status 0 (never checked), 1 (no checking) and 2 (offline) use the same bands as
+            // normal.
+            if ((status == 0) || (status == 1) || (status == 2))
             {
                 if (val <= (ll - hys))
                     ret = -12;

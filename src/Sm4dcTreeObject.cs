@@ -308,10 +308,9 @@ namespace pridania.sm4dc
             {
                 new DirectoryInfo(path).GetFiles().ToList().ForEach(f =>
                 {
-                    // Expects names that start with "yyyy-MM-dd". Any file without that prefix
-                    // makes Parse throw FormatException, which the IOException handler does not
-                    // catch.
-                    if (DateTime.Parse(f.Name.Substring(0, 10)) >= date)
+                    // Expects names that start with "yyyy-MM-dd". Any file without that prefix is
+                    // kept.
+                    if (f.Name.Length < 10 || !DateTime.TryParse(f.Name.Substring(0, 10), out var day) || day >= date)
                         return;
                     // Clears read-only or other attributes so that Delete does not fail on them.
                     f.Attributes = FileAttributes.Normal;

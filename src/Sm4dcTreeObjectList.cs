@@ -104,6 +104,7 @@ namespace pridania.sm4dc
             }
             else
                 newDirectory = dataDirectory + name;
+            var newDirectoryExisted = Directory.Exists(newDirectory);
             try
             {
                 if (Directory.Exists(oldDirectory))
@@ -111,11 +112,13 @@ namespace pridania.sm4dc
             }
             catch (System.Exception)
             {
-                // If the move fails, the code tries to delete any partial target folder, then
-                // reports failure.
+                // If the move fails, the code tries to delete a partial target folder that the
+                // move left, then reports failure. A folder that was there before, such as another
+                // location's or the node's own under other letter case, is kept.
                 try
                 {
-                    DeleteDataDirectory(newDirectory);
+                    if (!newDirectoryExisted)
+                        DeleteDataDirectory(newDirectory);
                 }
                 catch (System.Exception)
                 {
@@ -215,14 +218,14 @@ namespace pridania.sm4dc
         }
 
         /// <summary>
-        /// Searches only objects whose Id starts with the given node's Id, that is the node and its
-        /// subtree. As a plain prefix match, "0.1" also matches "0.10".
+        /// Searches only objects whose Id is the given node's Id or starts with it and a dot, that
+        /// is the node and its subtree, so "0.1" does not match "0.10".
         /// </summary>
         public Sm4dcSnmpObject FindSnmpObject(Sm4dcTreeObject treenode, long objId)
         {
             foreach (var sm4DcTreeObject in this)
             {
-                if (!sm4DcTreeObject.Id.StartsWith(treenode.Id))
+                if (sm4DcTreeObject.Id != treenode.Id && !sm4DcTreeObject.Id.StartsWith(treenode.Id + "."))
                     continue;
                 foreach (var snmpObject in sm4DcTreeObject.SnmpObjects)
                 {

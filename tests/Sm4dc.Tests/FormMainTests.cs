@@ -136,12 +136,17 @@ namespace pridania.sm4dc.Tests
     {
       AddLocation(Tree.Nodes[0], "Room");
       var node = AddLocation(Tree.Nodes[0], "Hall");
-      foreach (var label in new[] { "", "Room", "a/b", "a.b" })
+      Directory.CreateDirectory(Path.Combine(Data, "PRIDANIA System", "Hall"));
+      var kept = Path.Combine(Data, "PRIDANIA System", "Gone", "data.csv");
+      Directory.CreateDirectory(Path.GetDirectoryName(kept));
+      File.WriteAllText(kept, "");
+      foreach (var label in new[] { "", "Room", "a/b", "a.b", "Gone" })
       {
         Ui.Answer(DialogResult.OK);
         Rename(node, label);
         Assert.Equal("Hall", node.Text);
       }
+      Assert.True(File.Exists(kept));
     }
 
     [Fact]
@@ -223,6 +228,10 @@ namespace pridania.sm4dc.Tests
       Assert.Empty(Grid.Rows);
       Click("ShowSublocationObjectsToolStripMenuItem_Click");
       Assert.Equal(2, Grid.Rows.Count);
+      RightClick(0);
+      Ui.Answer(DialogResult.Yes);
+      Click("DeleteObjectToolStripMenuItem_Click");
+      Assert.Equal("Volt", Assert.Single(((Sm4dcTreeObject)Tree.Nodes[0].Nodes[0].Tag).SnmpObjects).Name);
       Tree.SelectedNode = Tree.Nodes[0].Nodes[0];
       Ui.Get<TextBox>(main, "textBoxFilter").Text = "VOLT";
       Assert.Equal("Volt", Assert.Single(Grid.Rows.Cast<DataGridViewRow>()).Cells["nameDataGridViewTextBoxColumn"].Value);
@@ -236,7 +245,21 @@ namespace pridania.sm4dc.Tests
       AddLocation(Tree.Nodes[0], "A");
       var t = AddObject("Temp", ".1.3.6.1.2.1.1.1.0", thresholds: true);
       var v = AddObject("Volt", ".1.3.6.1.2.1.1.5.0");
-      AddObject("Amp", ".1.3.6.1.2.1.1.1.0");
+      var a = AddObject("Amp", ".1.3.6.1.2.1.1.1.0");
+      SelectRows(2);
+      Ui.OnModal(f =>
+      {
+        // The name is typed into the cell, which is left by a click on the next row.
+        var grid = Ui.Find<DataGridView>(f, "dataGridView1");
+        var row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Name").Index;
+        Ui.ClickCell(grid, 1, row);
+        grid.BeginEdit(true);
+        grid.EditingControl.Text = "Volt";
+        Ui.ClickCell(grid, 1, row + 1);
+        Ui.Find<Button>(f, "buttonOk").PerformClick();
+      });
+      Click("EditObjectToolStripMenuItem_Click");
+      Assert.Equal("Volt (2)", a.Name);
       SelectRows(0);
       Ui.OnModal(f => FillEditSnmp(f, new Dictionary<string, object> { { "Unit", "C" }, { "Check snmp value against defined text", CheckState.Checked } }));
       Click("EditObjectToolStripMenuItem_Click");
@@ -461,6 +484,7 @@ namespace pridania.sm4dc.Tests
       Ui.WaitFor(() => File.Exists(file) && File.ReadAllLines(file).Length == 5);
       Assert.StartsWith("Name", File.ReadAllLines(file)[1]);
       Directory.Delete(dir, true);
+      Assert.False(HistoricalAlarms.SaveObjectsToCsvFile(HistoricalAlarms, "alarms.csv", true, ""));
     }
 
     [Fact]
@@ -474,6 +498,7 @@ namespace pridania.sm4dc.Tests
       Ui.OnModal(f => { Ui.Find<TextBox>(f, "textBoxFile").Text = path; Ui.Find<Button>(f, "buttonOk").PerformClick(); });
       Click("ExportAsDeviceModelToolStripMenuItem_Click");
       var b = AddLocation(Tree.Nodes[0], "B");
+      Ui.Get<TextBox>(main, "textBoxFilter").Text = "Descr";
       Ui.OnModal(f =>
       {
         Ui.Find<TextBox>(f, "textBoxFile").Text = path;
@@ -490,7 +515,7 @@ namespace pridania.sm4dc.Tests
       Assert.Equal(200, imported[0].ValueHH);
       Assert.All(imported, o => Assert.Equal(2, o.SnmpVer));
       Assert.All(imported, o => Assert.Equal("PRIDANIA System /B", o.Location));
-      Assert.Equal(2, Grid.SelectedRows.Count);
+      Assert.Same(imported[1], Assert.Single(Grid.SelectedRows.Cast<DataGridViewRow>()).DataBoundItem);
     }
 
     [Fact]

@@ -49,17 +49,20 @@ namespace pridania.sm4dc.Tests
             }
         }
 
-        // An unknown OID fails with noSuchName: v1 by error status, v2c by the noSuchInstance exception value.
+        // An unknown OID fails with noSuchName: v1 by error status, v2c by the noSuchInstance or noSuchObject exception value.
         [Fact]
         public void ReportsUnknownOid()
         {
             var v1 = Obj(1, ".1.3.6.1.4.1.99999.9.0");
             Assert.False(v1.SnmpGetRequest());
             Assert.Contains("noSuchName", v1.Error);
-            var v2 = Obj(2, ".1.3.6.1.2.1.1.1.5");
-            Assert.False(v2.SnmpGetRequest());
-            Assert.Contains("noSuchName", v2.Error);
-            Assert.Equal(0, v2.Status);
+            foreach (var oid in new[] { ".1.3.6.1.2.1.1.1.5", ".1.3.6.1.4.1.99999.9.0" })
+            {
+                var v2 = Obj(2, oid);
+                Assert.False(v2.SnmpGetRequest());
+                Assert.Contains("noSuchName", v2.Error);
+                Assert.Equal(0, v2.Status);
+            }
         }
 
         // With no agent each read reports no response; the 6th failed read in a row sets Status 2 (offline).
