@@ -719,9 +719,9 @@ var snmpList = new List<Sm4dcSnmpObject>();
 		}
 		private void EditObjectToolStripMenuItem_Click(object sender, EventArgs e) {
 			int firstRow = dataGridView1.Rows.GetFirstRow(DataGridViewElementStates.Selected);
+			var snmpObject = (Sm4dcSnmpObject)dataGridView1.Rows[firstRow].DataBoundItem;
 			// The name is kept unique in the object's own location.
-			var treeObject = ((Sm4dcSnmpObject)dataGridView1.Rows[firstRow].DataBoundItem).Parent;
-			FormEditSnmp formEditSnmp = new FormEditSnmp(treeObject, (Sm4dcSnmpObject)dataGridView1.Rows[firstRow].DataBoundItem, @"Edit snmp object");
+			FormEditSnmp formEditSnmp = new FormEditSnmp(snmpObject.Parent, snmpObject, @"Edit snmp object");
 			if (formEditSnmp.ShowDialog() == DialogResult.OK) {
 				dataGridView1.Invalidate();
 			}
