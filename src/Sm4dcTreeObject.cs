@@ -80,10 +80,9 @@ namespace pridania.sm4dc
         }
 
         /// <summary>
-        /// Maps the icon key to the tree image index; any unknown key falls back to 6, the same as
-        /// "dev".
+        /// Maps the icon key to the tree image index; "dev" and any unknown key give 6.
         /// </summary>
-        public int SetImageIndex()
+        public int GetImageIndex()
         {
             if (Icon == "ert")
                 return 0;
@@ -97,7 +96,7 @@ namespace pridania.sm4dc
                 return 4;
             if (Icon == "cab")
                 return 5;
-            return Icon == "dev" ? 6 : 6;
+            return 6;
         }
 
         public void AddSnmpObject(Sm4dcSnmpObject snmpobj)
@@ -146,25 +145,24 @@ namespace pridania.sm4dc
         public void UpdateTreeObjectState()
         {
             var stateImageIndex = -1;
-            var brk = false;
+            var alarmFound = false;
             foreach (var snmpObject in SnmpObjects)
             {
-                if (snmpObject.Status != -12 && snmpObject.Status != 12 && snmpObject.Status != 22)
-                {
-                    if (snmpObject.Status != 2)
-                        continue;
-                }
+                if (snmpObject.Status != (int)Sm4dc.Status.LowerCritical && snmpObject.Status != (int)Sm4dc.Status.UpperCritical &&
+                    snmpObject.Status != (int)Sm4dc.Status.Major && snmpObject.Status != (int)Sm4dc.Status.Critical)
+                    continue;
 
                 stateImageIndex = 2;
-                brk = true;
+                alarmFound = true;
                 break;
             }
 
-            if (!brk)
+            if (!alarmFound)
             {
                 foreach (var snmpObject in SnmpObjects)
                 {
-                    if (snmpObject.Status != -11 && snmpObject.Status != 11 && snmpObject.Status != 21)
+                    if (snmpObject.Status != (int)Sm4dc.Status.LowerNonCritical && snmpObject.Status != (int)Sm4dc.Status.UpperNonCritical &&
+                        snmpObject.Status != (int)Sm4dc.Status.Warning)
                         continue;
                     stateImageIndex = 1;
                     break;

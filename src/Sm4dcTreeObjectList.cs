@@ -20,15 +20,15 @@ namespace pridania.sm4dc
         public TreeNode SetTreeNodes()
         {
             var treeNode = new TreeNode();
-            var list = new List<Sm4dcTreeObject>((from o in this
+            var list = (from o in this
                 where o.GetTreeObjectLevel() == 0 && o.GetTreeObjectIndex() == 0
-                select o).ToList());
+                select o).ToList();
             if (list.Count != 1)
                 return null;
             treeNode.Name = list[0].Name;
             treeNode.Text = treeNode.Name;
-            treeNode.ImageIndex = list[0].SetImageIndex();
-            treeNode.SelectedImageIndex = list[0].SetImageIndex();
+            treeNode.ImageIndex = list[0].GetImageIndex();
+            treeNode.SelectedImageIndex = list[0].GetImageIndex();
             treeNode.Tag = list[0];
             list[0].Node = treeNode;
             return SetNodeChilds(treeNode, 1);
@@ -40,7 +40,7 @@ namespace pridania.sm4dc
             // child count.
             var list = (from o in this.OrderBy(o => o.GetTreeObjectIndex())
                 where o.GetTreeObjectLevel() == level
-                select o).ToList().ToList();
+                select o).ToList();
             if (list.Count > 0)
             {
                 foreach (var treeObject in list)
@@ -49,8 +49,8 @@ namespace pridania.sm4dc
                     if (treeObject.GetTreeNodeId(node).Equals(treeObject.GetTreeObjectParentId()))
                     {
                         var n = node.Nodes.Insert(treeObject.GetTreeObjectIndex(), treeObject.Name, treeObject.Name);
-                        n.ImageIndex = treeObject.SetImageIndex();
-                        n.SelectedImageIndex = treeObject.SetImageIndex();
+                        n.ImageIndex = treeObject.GetImageIndex();
+                        n.SelectedImageIndex = treeObject.GetImageIndex();
                         n.Tag = treeObject;
                         treeObject.Node = n;
                         SetNodeChilds(n, level + 1);
@@ -68,12 +68,12 @@ namespace pridania.sm4dc
         public void RemoveNode(TreeNode node)
         {
             Remove((Sm4dcTreeObject) node.Tag);
-            foreach (TreeNode node1 in node.Nodes)
+            foreach (TreeNode childNode in node.Nodes)
             {
-                var node2 = (Sm4dcTreeObject) node1.Tag;
-                Remove(node2);
-                if (node1.GetNodeCount(true) > 0)
-                    RemoveNode(node1);
+                var childObject = (Sm4dcTreeObject) childNode.Tag;
+                Remove(childObject);
+                if (childNode.GetNodeCount(true) > 0)
+                    RemoveNode(childNode);
             }
         }
 
@@ -138,16 +138,16 @@ namespace pridania.sm4dc
         public bool MoveDataDirectory(TreeNode movedNode, TreeNode targetNode)
         {
             var source = dataDirectory + movedNode.FullPath.Replace(movedNode.TreeView.PathSeparator, "/");
-            var target1 = dataDirectory + targetNode.FullPath.Replace(targetNode.TreeView.PathSeparator, "/");
-            var target2 = dataDirectory + targetNode.FullPath.Replace(targetNode.TreeView.PathSeparator, "/") + "/" +
+            var targetDirectory = dataDirectory + targetNode.FullPath.Replace(targetNode.TreeView.PathSeparator, "/");
+            var newDirectory = dataDirectory + targetNode.FullPath.Replace(targetNode.TreeView.PathSeparator, "/") + "/" +
                           movedNode.Name;
             try
             {
                 if (Directory.Exists(source))
                 {
-                    if (!Directory.Exists(target1))
-                        Directory.CreateDirectory(target1);
-                    Directory.Move(source, target2);
+                    if (!Directory.Exists(targetDirectory))
+                        Directory.CreateDirectory(targetDirectory);
+                    Directory.Move(source, newDirectory);
                 }
             }
             catch (System.Exception ex)
@@ -194,12 +194,12 @@ namespace pridania.sm4dc
 
         private void UpdateNodeChild(TreeNode node)
         {
-            foreach (TreeNode node1 in node.Nodes)
+            foreach (TreeNode childNode in node.Nodes)
             {
-                var treeObject = (Sm4dcTreeObject) node1.Tag;
-                treeObject.Id = treeObject.GetTreeNodeId(node1);
+                var treeObject = (Sm4dcTreeObject) childNode.Tag;
+                treeObject.Id = treeObject.GetTreeNodeId(childNode);
                 treeObject.UpdateTreeObjectComObjectsLocation();
-                UpdateNodeChild(node1);
+                UpdateNodeChild(childNode);
             }
         }
 
@@ -213,8 +213,8 @@ namespace pridania.sm4dc
 
         public void UpdateTreeObjectsSubobjectsLocation()
         {
-            foreach (var sm4DcTreeObject in this)
-                sm4DcTreeObject.UpdateTreeObjectComObjectsLocation();
+            foreach (var treeObject in this)
+                treeObject.UpdateTreeObjectComObjectsLocation();
         }
 
         /// <summary>
@@ -223,11 +223,11 @@ namespace pridania.sm4dc
         /// </summary>
         public Sm4dcSnmpObject FindSnmpObject(Sm4dcTreeObject treenode, long objId)
         {
-            foreach (var sm4DcTreeObject in this)
+            foreach (var treeObject in this)
             {
-                if (sm4DcTreeObject.Id != treenode.Id && !sm4DcTreeObject.Id.StartsWith(treenode.Id + "."))
+                if (treeObject.Id != treenode.Id && !treeObject.Id.StartsWith(treenode.Id + "."))
                     continue;
-                foreach (var snmpObject in sm4DcTreeObject.SnmpObjects)
+                foreach (var snmpObject in treeObject.SnmpObjects)
                 {
                     if (snmpObject.ID == objId)
                         return snmpObject;

@@ -201,7 +201,7 @@ namespace pridania.sm4dc.Tests
         Click(handlers[i] + "ToolStripMenuItem_Click");
         Assert.Equal(i, Tree.Nodes[0].ImageIndex);
         Assert.Equal(keys[i], ((Sm4dcTreeObject)Tree.Nodes[0].Tag).Icon);
-        Assert.Equal(i, ((Sm4dcTreeObject)Tree.Nodes[0].Tag).SetImageIndex());
+        Assert.Equal(i, ((Sm4dcTreeObject)Tree.Nodes[0].Tag).GetImageIndex());
       }
     }
 
