@@ -22,23 +22,19 @@ namespace pridania.sm4dc
     {
       get
       {
-        var res = this.Where(o => o.Status == (int)Sm4dc.Status.LowerNonCritical ||
-                                  o.Status == (int)Sm4dc.Status.UpperNonCritical ||
-                                  o.Status == (int)Sm4dc.Status.Warning)
-                      .ToList();
-        return new List<Sm4dcAlarmObject>(res).Count;
+        return this.Count(o => o.Status == (int)Sm4dc.Status.LowerNonCritical ||
+                               o.Status == (int)Sm4dc.Status.UpperNonCritical ||
+                               o.Status == (int)Sm4dc.Status.Warning);
       }
     }
     public int FailuresCount
     {
       get
       {
-        var res = this.Where(o => o.Status == (int)Sm4dc.Status.LowerCritical ||
-                                  o.Status == (int)Sm4dc.Status.UpperCritical ||
-                                  o.Status == (int)Sm4dc.Status.Major ||
-                                  o.Status == (int)Sm4dc.Status.Critical)
-                      .ToList();
-        return new List<Sm4dcAlarmObject>(res).Count;
+        return this.Count(o => o.Status == (int)Sm4dc.Status.LowerCritical ||
+                               o.Status == (int)Sm4dc.Status.UpperCritical ||
+                               o.Status == (int)Sm4dc.Status.Major ||
+                               o.Status == (int)Sm4dc.Status.Critical);
       }
     }
     // methods ----------------------------------------------------------------
@@ -53,13 +49,12 @@ namespace pridania.sm4dc
     public void EnableOnChangeEvent(bool raiseChangeEvent)
     {
       _onChangeEventEnabled = true;
-      if (_changeNoticed) if (raiseChangeEvent)
-          FireStateChangedEvent(null);
+      if (_changeNoticed && raiseChangeEvent)
+        FireStateChangedEvent(null);
     }
     public SortableBindingList<Sm4dcAlarmObject> GetAlarmObjects(DateTime begin, DateTime end, string filter)
     {
-      var res = this.ToList()
-                    .Where(o => DateTime.Parse(o.TimeOn).Date >= begin.AddDays(0) && DateTime.Parse(o.TimeOn).Date <= end &&
+      var res = this.Where(o => DateTime.Parse(o.TimeOn).Date >= begin && DateTime.Parse(o.TimeOn).Date <= end &&
                                 (o.Name.ToLower().Contains(filter.ToLower()) || o.Location.ToLower().Contains(filter.ToLower()) || o.Type.ToLower().Contains(filter.ToLower())))
                     .ToList();
       return new SortableBindingList<Sm4dcAlarmObject>(res.OrderByDescending(o => o.TimeOn));  // sorted by time descending
@@ -74,16 +69,15 @@ namespace pridania.sm4dc
     }
     public Sm4dcAlarmObject RemoveAlarmObject(Sm4dcSnmpObject snmpobj, bool raiseChangeEvent)
     {
-      Sm4dcAlarmObject obj = null;
-      obj = this.FirstOrDefault(o => o.ID == snmpobj.ID);
+      var obj = this.FirstOrDefault(o => o.ID == snmpobj.ID);
       if (obj != null)
       {
         obj.TimeOff = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         Remove(obj);
         _changeNoticed = true;
       }
-      if (raiseChangeEvent) if (obj != null)
-          FireStateChangedEvent(null);
+      if (raiseChangeEvent && obj != null)
+        FireStateChangedEvent(null);
       return obj;
     }
     public Sm4dcAlarmObject AddAlarmObject(Sm4dcSnmpObject snmpobj)
@@ -107,8 +101,8 @@ namespace pridania.sm4dc
     {
       var removedObj = RemoveAlarmObject(snmpobj, false);
       var addedObj = AddAlarmObject(snmpobj);
-      if (raiseChangeEvent) if (removedObj != null || addedObj != null)
-          FireStateChangedEvent(addedObj);
+      if (raiseChangeEvent && (removedObj != null || addedObj != null))
+        FireStateChangedEvent(addedObj);
       return addedObj;
     }
     public void Sm4dcSnmpObject_OnStatusChanged(Sm4dcSnmpObject snmpobj)
@@ -117,8 +111,8 @@ namespace pridania.sm4dc
     }
     private void FireStateChangedEvent(Sm4dcAlarmObject alarmobject)
     {
-      if (_onChangeEventEnabled) if (StateChanged != null)
-          StateChanged(alarmobject);
+      if (_onChangeEventEnabled && StateChanged != null)
+        StateChanged(alarmobject);
     }
   }
 }

@@ -74,21 +74,21 @@ namespace pridania.sm4dc
         /// </summary>
         public string GetAlarmType(int type)
         {
-            if (type == 2)
+            if (type == (int)Sm4dc.Status.Critical)
                 return "FAILURE: object is offline";
-            if (type == -12)
+            if (type == (int)Sm4dc.Status.LowerCritical)
                 return "FAILURE: value below low failure (Value < LL)";
-            if (type == -11)
+            if (type == (int)Sm4dc.Status.LowerNonCritical)
                 return "WARNING: value below low warning (Value < L)";
-            if (type == 11)
+            if (type == (int)Sm4dc.Status.UpperNonCritical)
                 return "WARNING: value above high warning (Value > H)";
-            if (type == 12)
+            if (type == (int)Sm4dc.Status.UpperCritical)
                 return "FAILURE: value above high failure (Value > HH)";
-            if (type == 21)
+            if (type == (int)Sm4dc.Status.Warning)
                 return "WARNING: value equals warning text (Value = Warning text)";
             // Status 22 also covers a value matching none of the three texts, because CheckStrings
             // starts from 22.
-            if (type == 22)
+            if (type == (int)Sm4dc.Status.Major)
                 return "FAILURE: value equals failure text (Value = Failure text or Value ≠ Normal text)";
             return "unknown";
         }
