@@ -6,7 +6,6 @@ namespace pridania.sm4dc
   [XmlRoot("Settings")]
   public class Sm4dcSettings
   {
-    private string _pass;
     int _key = 53426;
 
     // singleton ---

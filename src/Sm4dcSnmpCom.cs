@@ -196,7 +196,7 @@ namespace pridania.sm4dc
         /// On success, Oid is overwritten with the OID in the response. After GET-NEXT this moves
         /// the object forward, which is what the table walk relies on.
         /// </summary>
-        private bool AnalizeV1Packet(SnmpV1Packet packet)
+        private bool AnalyzeV1Packet(SnmpV1Packet packet)
         {
             bool r = false;
             // A null packet means the request timed out with no reply.
@@ -227,7 +227,7 @@ namespace pridania.sm4dc
             return r;
         }
 
-        private bool AnalizeV2Packet(SnmpV2Packet packet)
+        private bool AnalyzeV2Packet(SnmpV2Packet packet)
         {
             bool r = false;
             if (packet != null)
@@ -285,7 +285,7 @@ namespace pridania.sm4dc
                         Retry
                     );
                 response = (SnmpV1Packet)target.Request(CreateSnmpPdu(PduType.Get, null), CreateSnmpParam(SnmpVersion.Ver1, ReadCommunity));
-                if (AnalizeV1Packet(response))
+                if (AnalyzeV1Packet(response))
                 {
                     r = true;
                 }
@@ -319,7 +319,7 @@ namespace pridania.sm4dc
                         Retry
                     );
                 response = (SnmpV2Packet)target.Request(CreateSnmpPdu(PduType.Get, null), CreateSnmpParam(SnmpVersion.Ver2, ReadCommunity));
-                if (AnalizeV2Packet(response))
+                if (AnalyzeV2Packet(response))
                 {
                     r = true;
                 }
@@ -352,7 +352,7 @@ namespace pridania.sm4dc
                         Retry
                     );
                 response = (SnmpV1Packet)target.Request(CreateSnmpPdu(PduType.GetNext, null), CreateSnmpParam(SnmpVersion.Ver1, ReadCommunity));
-                if (AnalizeV1Packet(response))
+                if (AnalyzeV1Packet(response))
                 {
                     r = true;
                 }
@@ -385,7 +385,7 @@ namespace pridania.sm4dc
                         Retry
                     );
                 response = (SnmpV2Packet)target.Request(CreateSnmpPdu(PduType.GetNext, null), CreateSnmpParam(SnmpVersion.Ver2, ReadCommunity));
-                if (AnalizeV2Packet(response))
+                if (AnalyzeV2Packet(response))
                 {
                     r = true;
                 }
@@ -418,7 +418,7 @@ namespace pridania.sm4dc
                         Retry
                     );
                 response = (SnmpV1Packet)target.Request(CreateSnmpPdu(PduType.Set, value), CreateSnmpParam(SnmpVersion.Ver1, WriteCommunity));
-                if (AnalizeV1Packet(response))
+                if (AnalyzeV1Packet(response))
                 {
                     r = true;
                 }
@@ -452,7 +452,7 @@ namespace pridania.sm4dc
                         Retry
                     );
                 response = (SnmpV2Packet)target.Request(CreateSnmpPdu(PduType.Set, value), CreateSnmpParam(SnmpVersion.Ver2, WriteCommunity));
-                if (AnalizeV2Packet(response))
+                if (AnalyzeV2Packet(response))
                 {
                     r = true;
                 }

@@ -20,8 +20,6 @@ namespace pridania.sm4dc
         static long lastId;
         private string _name;
         private string _value;
-        private string oid;
-        private string _type;
         private int _status;
         private int _offlineCnt;
         /// <summary>
@@ -80,9 +78,9 @@ namespace pridania.sm4dc
         [XmlIgnore]
         public string Time { get; private set; }
         [XmlIgnore]
-        public string Value { get; private set; }
+        public new string Value { get; private set; }
         [XmlIgnore]
-        public string Error { get; private set; }
+        public new string Error { get; private set; }
         [XmlIgnore]
         public int Status { get; private set; }
 
@@ -107,7 +105,6 @@ namespace pridania.sm4dc
             ValueH = 999;
             ValueHH = 1000;
             Hysteresis = 0.5;
-            StrCheckEn = false;
             StrFailure = "";
             StrWarning = "";
             StrNormal = "";
@@ -248,7 +245,7 @@ namespace pridania.sm4dc
         /// Hides the base method instead of overriding it, so calls through a Sm4dcSnmpCom
         /// reference skip status evaluation.
         /// </summary>
-        public bool SnmpGetRequest()
+        public new bool SnmpGetRequest()
         {
             bool r = false;
             if (base.SnmpGetRequest())
@@ -316,7 +313,7 @@ namespace pridania.sm4dc
                 return SnmpGetRequest();
             });
         }
-        public bool SnmpGetNextRequest()
+        public new bool SnmpGetNextRequest()
         {
             bool r = false;
             if (base.SnmpGetNextRequest())
@@ -332,7 +329,7 @@ namespace pridania.sm4dc
             return r;
         }
 
-        public bool SnmpSetRequest(string value)
+        public new bool SnmpSetRequest(string value)
         {
             bool r = false;
             if (base.SnmpSetRequest(value))

@@ -160,25 +160,25 @@ namespace pridania.sm4dc
         /// </summary>
         private bool GetObjectPropertyValue(Sm4dcSnmpObject obj, string propertyName, string propertyOid)
         {
-            Sm4dcSnmpObject o1 = CreateSnmpObject();
+            Sm4dcSnmpObject propertyObject = CreateSnmpObject();
             // Takes the last 7 characters of the value OID as the row index. This assumes the
             // index suffix is always exactly 7 characters long.
-            o1.Oid = propertyOid + obj.Oid.Substring(obj.Oid.Length - 7);
-            if (o1.SnmpGetRequest())
+            propertyObject.Oid = propertyOid + obj.Oid.Substring(obj.Oid.Length - 7);
+            if (propertyObject.SnmpGetRequest())
             {
                 if (obj.GetType().GetProperty(propertyName).PropertyType.Equals(typeof(double)))
                 {
                     // Non-numeric text becomes 0 here, because GetDouble ignores the parse result.
-                    obj.GetType().GetProperty(propertyName).SetValue(obj, o1.GetDouble(o1.Value), null);
+                    obj.GetType().GetProperty(propertyName).SetValue(obj, propertyObject.GetDouble(propertyObject.Value), null);
                 }
                 else if (obj.GetType().GetProperty(propertyName).PropertyType.Equals(typeof(string)))
                 {
-                    obj.GetType().GetProperty(propertyName).SetValue(obj, o1.Value, null);
+                    obj.GetType().GetProperty(propertyName).SetValue(obj, propertyObject.Value, null);
                 }
             }
             else
             {
-                Error = o1.Error;
+                Error = propertyObject.Error;
                 return false;
             }
             return true;
