@@ -25,7 +25,7 @@ namespace pridania.sm4dc
           model = (Sm4dcDeviceModelFile)serializer.Deserialize(stream);
         }
       }
-      catch (Exception ex) { }
+      catch (Exception) { }
       return model;
     }
     public bool ExportFile(string filename)
@@ -39,7 +39,7 @@ namespace pridania.sm4dc
         }
         return true;
       }
-      catch (Exception ex) { return false; }
+      catch (Exception) { return false; }
     }
   }
 }

@@ -20,10 +20,10 @@ namespace pridania.sm4dc
 
       public SavingData(List<T> list, string path, bool regional, string comment)
       {
-        List =  new List<T>(list);
-        Path = new StringBuilder(path).ToString();
+        List = new List<T>(list);
+        Path = path;
         Regional = regional;
-        Comment = new StringBuilder(comment).ToString();
+        Comment = comment;
       }
     }
 

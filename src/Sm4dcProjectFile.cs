@@ -26,7 +26,7 @@ namespace pridania.sm4dc
           project = (Sm4dcProjectFile)serializer.Deserialize(stream);
         }
       }
-      catch (Exception ex) { }
+      catch (Exception) { }
       return project;
     }
     public bool SaveProject(string filename)
@@ -40,7 +40,7 @@ namespace pridania.sm4dc
         }
         return true;
       }
-      catch (Exception ex) { return false; }
+      catch (Exception) { return false; }
     }
   }
 }
