@@ -188,7 +188,7 @@ namespace pridania.sm4dc
             typeDataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             valueDataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             thresEnDataGridViewCheckBoxColumn2 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            calueLLDataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            valueLLDataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             valueLDataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             valueHDataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             valueHHDataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1729,7 +1729,7 @@ namespace pridania.sm4dc
             typeDataGridViewTextBoxColumn2,
             valueDataGridViewTextBoxColumn2,
             thresEnDataGridViewCheckBoxColumn2,
-            calueLLDataGridViewTextBoxColumn2,
+            valueLLDataGridViewTextBoxColumn2,
             valueLDataGridViewTextBoxColumn2,
             valueHDataGridViewTextBoxColumn2,
             valueHHDataGridViewTextBoxColumn2,
@@ -1820,14 +1820,14 @@ namespace pridania.sm4dc
             thresEnDataGridViewCheckBoxColumn2.ReadOnly = true;
             thresEnDataGridViewCheckBoxColumn2.Visible = false;
             // 
-            // calueLLDataGridViewTextBoxColumn2
+            // valueLLDataGridViewTextBoxColumn2
             // 
-            calueLLDataGridViewTextBoxColumn2.DataPropertyName = "ValueLL";
-            calueLLDataGridViewTextBoxColumn2.FillWeight = 20F;
-            calueLLDataGridViewTextBoxColumn2.HeaderText = "LL";
-            calueLLDataGridViewTextBoxColumn2.Name = "calueLLDataGridViewTextBoxColumn2";
-            calueLLDataGridViewTextBoxColumn2.ReadOnly = true;
-            calueLLDataGridViewTextBoxColumn2.ToolTipText = "Low threshold failure value";
+            valueLLDataGridViewTextBoxColumn2.DataPropertyName = "ValueLL";
+            valueLLDataGridViewTextBoxColumn2.FillWeight = 20F;
+            valueLLDataGridViewTextBoxColumn2.HeaderText = "LL";
+            valueLLDataGridViewTextBoxColumn2.Name = "valueLLDataGridViewTextBoxColumn2";
+            valueLLDataGridViewTextBoxColumn2.ReadOnly = true;
+            valueLLDataGridViewTextBoxColumn2.ToolTipText = "Low threshold failure value";
             // 
             // valueLDataGridViewTextBoxColumn2
             // 
@@ -2652,7 +2652,7 @@ namespace pridania.sm4dc
         private System.Windows.Forms.Button buttonSaveAlarmToCsv;
         private System.Windows.Forms.Button buttonSettings;
         private System.Windows.Forms.ToolStripMenuItem cabinetToolStripMenuItem;
-        private System.Windows.Forms.DataGridViewTextBoxColumn calueLLDataGridViewTextBoxColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn valueLLDataGridViewTextBoxColumn2;
         private System.Windows.Forms.CheckBox checkBoxStart;
         private System.Windows.Forms.ToolStripMenuItem cityToolStripMenuItem;
         private System.Windows.Forms.ContextMenuStrip cmsDataGridView;

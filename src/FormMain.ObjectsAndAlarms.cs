@@ -17,10 +17,10 @@ namespace pridania.sm4dc
         private void ExportAsDeviceModelToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var snmpList = new List<Sm4dcSnmpObject>();
-            foreach (var row in dataGridView1.SelectedRows)
+            foreach (DataGridViewRow row in dataGridView1.SelectedRows)
             {
                 // Insert(0) stores the rows in reverse of SelectedRows order.
-                snmpList.Insert(0, (row as DataGridViewRow).DataBoundItem as Sm4dcSnmpObject);
+                snmpList.Insert(0, row.DataBoundItem as Sm4dcSnmpObject);
             }
 
             var frmExport = new FormExport(snmpList);
@@ -41,9 +41,9 @@ namespace pridania.sm4dc
 
                 // Objects shown from all sublocations are removed from their own locations.
                 var treeObjs = dataGridView1.SelectedRows.Cast<DataGridViewRow>().Select(r => ((Sm4dcSnmpObject)r.DataBoundItem).Parent).Distinct().ToList();
-                foreach (var row in dataGridView1.SelectedRows)
+                foreach (DataGridViewRow row in dataGridView1.SelectedRows)
                 {
-                    var snmpObj = (Sm4dcSnmpObject)((DataGridViewRow)row).DataBoundItem;
+                    var snmpObj = (Sm4dcSnmpObject)row.DataBoundItem;
                     snmpObj.Parent.RemoveSnmpObject(snmpObj);
                     alarmActiveList.RemoveAlarmObject(snmpObj, false);
                 }
@@ -193,12 +193,12 @@ namespace pridania.sm4dc
             var obj = (Sm4dcTreeObject)treeNode.Tag;
             if (withSublocations)
             {
-                objectDisplayList = obj.SnmpObjects.ToList<Sm4dcSnmpObject>();
+                objectDisplayList = obj.SnmpObjects.ToList();
                 objectDisplayList = GetObjectsFromSublocations(obj.Node, objectDisplayList);
             }
             else
             {
-                objectDisplayList = obj.SnmpObjects.ToList<Sm4dcSnmpObject>();
+                objectDisplayList = obj.SnmpObjects.ToList();
             }
 
             FilterObjectList(filter);
@@ -212,8 +212,8 @@ namespace pridania.sm4dc
             for (int i = 0; i < sm4dcTreeObjectList.Count; i++)
             {
                 snmpNum[0] += sm4dcTreeObjectList[i].SnmpObjects.Count;
-                snmpNum[3] += sm4dcTreeObjectList[i].SnmpObjects.Where(o => o.Status == 10 || o.Status == 20).ToList<Sm4dcSnmpObject>().Count;
-                snmpNum[4] += sm4dcTreeObjectList[i].SnmpObjects.Where(o => o.ThresEn == false && o.StrCheckEn == false).ToList<Sm4dcSnmpObject>().Count;
+                snmpNum[3] += sm4dcTreeObjectList[i].SnmpObjects.Count(o => o.Status == 10 || o.Status == 20);
+                snmpNum[4] += sm4dcTreeObjectList[i].SnmpObjects.Count(o => o.ThresEn == false && o.StrCheckEn == false);
             }
             return snmpNum;
         }
@@ -263,7 +263,7 @@ namespace pridania.sm4dc
             UpdateAlarmList_Safe(almobj);
         }
 
-        private delegate void SafeCallAciveAlarmListDelegate(Sm4dcAlarmObject almobj);
+        private delegate void SafeCallActiveAlarmListDelegate(Sm4dcAlarmObject almobj);
 
         private void UpdateAlarmList_Safe(Sm4dcAlarmObject almobj)
         {
@@ -271,7 +271,7 @@ namespace pridania.sm4dc
             // thread because it reads and sets mailTimer.
             if (dataGridView2.InvokeRequired)
             {
-                var d = new SafeCallAciveAlarmListDelegate(UpdateAlarmList_Safe);
+                var d = new SafeCallActiveAlarmListDelegate(UpdateAlarmList_Safe);
                 Invoke(d, new object[] { almobj });
             }
             else

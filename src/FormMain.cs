@@ -41,7 +41,7 @@ namespace pridania.sm4dc {
 			foreach (Sm4dcTreeObject treeObject in sm4dcTreeObjectList) {
 				treeObject.OnStateChanged += Sm4dcTreeObject_OnStateChange;
 				foreach (Sm4dcSnmpObject snmpObject in treeObject.SnmpObjects) {
-					SubscibeToSnmpObject_OnChangedEvents(treeObject, snmpObject);
+					SubscribeToSnmpObject_OnChangedEvents(treeObject, snmpObject);
 				}
 			}
 			alarmActiveList.StateChanged += AlarmActiveList_OnStateChange;
@@ -65,7 +65,7 @@ namespace pridania.sm4dc {
 		/// The location is taken from the object's Parent when the event fires, so an object
 		/// dragged to another location reports to that location.
 		/// </summary>
-		private void SubscibeToSnmpObject_OnChangedEvents(Sm4dcTreeObject treeobj, Sm4dcSnmpObject snmpobj) {
+		private void SubscribeToSnmpObject_OnChangedEvents(Sm4dcTreeObject treeobj, Sm4dcSnmpObject snmpobj) {
 			snmpobj.StatusChanged += o => o.Parent.Sm4dcSnmpObject_OnStatusChanged(o);
 			snmpobj.StatusChanged += alarmActiveList.Sm4dcSnmpObject_OnStatusChanged;
 			snmpobj.NameChanged += o => o.Parent.Sm4dcSnmpObject_OnNameChanged(o);
@@ -147,7 +147,7 @@ namespace pridania.sm4dc {
 				Sm4dcTreeObject selectedTreeObject = (Sm4dcTreeObject)treeView1.SelectedNode.Tag;
 				foreach (Sm4dcSnmpObject snmpObject in formImport.ImportList) {
 					selectedTreeObject.AddSnmpObject(snmpObject);
-					SubscibeToSnmpObject_OnChangedEvents(selectedTreeObject, snmpObject);
+					SubscribeToSnmpObject_OnChangedEvents(selectedTreeObject, snmpObject);
 				}
 				selectedTreeObject.PrepareNewCsvFile();
 				DisplayFilteredObjectList(false);
@@ -169,21 +169,21 @@ namespace pridania.sm4dc {
 			formImport.Dispose();
 		}
 		private void buttonAddObject_Click(object sender, EventArgs e) {
-		Sm4dcSnmpObject sm4DcSnmpObject = new Sm4dcSnmpObject();
+			Sm4dcSnmpObject newSnmpObject = new Sm4dcSnmpObject();
 			if (dataGridView1.CurrentRow != null) {
 				Sm4dcSnmpObject snmpObject = (Sm4dcSnmpObject)dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].DataBoundItem;
-				sm4DcSnmpObject.Device = snmpObject.Device;
-				sm4DcSnmpObject.IpAddress = snmpObject.IpAddress;
-				sm4DcSnmpObject.Port = snmpObject.Port;
-				sm4DcSnmpObject.ReadCommunity = snmpObject.ReadCommunity;
-				sm4DcSnmpObject.Oid = snmpObject.Oid;
+				newSnmpObject.Device = snmpObject.Device;
+				newSnmpObject.IpAddress = snmpObject.IpAddress;
+				newSnmpObject.Port = snmpObject.Port;
+				newSnmpObject.ReadCommunity = snmpObject.ReadCommunity;
+				newSnmpObject.Oid = snmpObject.Oid;
 			}
-		Sm4dcTreeObject sm4dcTreeObject = (Sm4dcTreeObject)treeView1.SelectedNode.Tag;
-		FormEditSnmp formEditSnmp = new FormEditSnmp(sm4dcTreeObject, sm4DcSnmpObject, @"Add new snmp object");
+			Sm4dcTreeObject sm4dcTreeObject = (Sm4dcTreeObject)treeView1.SelectedNode.Tag;
+			FormEditSnmp formEditSnmp = new FormEditSnmp(sm4dcTreeObject, newSnmpObject, @"Add new snmp object");
 			if (formEditSnmp.ShowDialog() == DialogResult.OK) {
 				sm4dcTreeObject.AddSnmpObject(formEditSnmp.SnmpObjectList[0]);
 				sm4dcTreeObject.PrepareNewCsvFile();
-				SubscibeToSnmpObject_OnChangedEvents(sm4dcTreeObject, formEditSnmp.SnmpObjectList[0]);
+				SubscribeToSnmpObject_OnChangedEvents(sm4dcTreeObject, formEditSnmp.SnmpObjectList[0]);
 				DisplayFilteredObjectList(false);
 
 				// A new object that is hidden by the current filter gets index -1 and is not
@@ -229,13 +229,13 @@ namespace pridania.sm4dc {
 			if (item.GetNodeCount(false) >= MaxSubLocationObjects) {
 				MessageBox.Show(@"The maximum number of sublocations has been reached.", Application.ProductName);
 			} else {
-// Picks the lowest free name of the form "LocationN", where N runs from 1 to
-// MaxSubLocationObjects. For example, if Location1 and Location3 exist, Location2 is created. The
-// count check above guarantees that a free slot is found.
-for (int index = 1; index <= MaxSubLocationObjects; index++) {
+				// Picks the lowest free name of the form "LocationN", where N runs from 1 to
+				// MaxSubLocationObjects. For example, if Location1 and Location3 exist, Location2
+				// is created. The count check above guarantees that a free slot is found.
+				for (int index = 1; index <= MaxSubLocationObjects; index++) {
 					if (item.Nodes.Find("Location" + index, false).Length == 0) {
-TreeNode newNode = item.Nodes.Add("Location" + index);
-newNode.Name = "Location" + index;
+						TreeNode newNode = item.Nodes.Add("Location" + index);
+						newNode.Name = "Location" + index;
 						newNode.EnsureVisible();
 						treeView1.SelectedNode = newNode;
 						sm4dcTreeObjectList.AddNode(newNode);
@@ -345,8 +345,9 @@ newNode.Name = "Location" + index;
 				}
 				e.Node.EndEdit(false);
 				sm4dcTreeObjectList.EditNodeName(e.Node, e.Label);
-// The tree is updated from the root after a rename so that stored paths reflect the new name.
-sm4dcTreeObjectList.UpdateNode(treeView1.Nodes[0]);
+				// The tree is updated from the root after a rename so that stored paths reflect the
+				// new name.
+				sm4dcTreeObjectList.UpdateNode(treeView1.Nodes[0]);
 
 				// update alarms with new data directory name
 				alarmActiveList.DisableOnChangeEvent();
@@ -354,7 +355,7 @@ sm4dcTreeObjectList.UpdateNode(treeView1.Nodes[0]);
 				foreach (Sm4dcAlarmObject alarmObject in alarmActiveList.ToList()) {
 					var snmpObject = sm4dcTreeObjectList.FindSnmpObject(treeObject, alarmObject.ID);
 					if (snmpObject != null) {
-Sm4dcAlarmObject newAlarmObject = alarmActiveList.UpdateSnmpObjectAlarmState(snmpObject, false);
+						Sm4dcAlarmObject newAlarmObject = alarmActiveList.UpdateSnmpObjectAlarmState(snmpObject, false);
 						alarmHistoricalList.Add(newAlarmObject);
 					}
 				}
@@ -437,12 +438,12 @@ Sm4dcAlarmObject newAlarmObject = alarmActiveList.UpdateSnmpObjectAlarmState(snm
 		}
 		private void expandAlmToolStripMenuItem_Click(object sender, EventArgs e) {
 			var item = treeView1.SelectedNode;
-			foreach (Sm4dcTreeObject leave in sm4dcTreeObjectList) {
+			foreach (Sm4dcTreeObject treeObject in sm4dcTreeObjectList) {
 				// The selected node and its descendants are searched. State images 1 and 2 are
 				// the ones treated as alarmed.
-				if (leave.Node == item || ContainsNode(item, leave.Node)) {
-					if (leave.StateImageIndex == 1 || leave.StateImageIndex == 2) {
-						leave.Node.EnsureVisible();
+				if (treeObject.Node == item || ContainsNode(item, treeObject.Node)) {
+					if (treeObject.StateImageIndex == 1 || treeObject.StateImageIndex == 2) {
+						treeObject.Node.EnsureVisible();
 					}
 				}
 			}
@@ -482,11 +483,11 @@ Sm4dcAlarmObject newAlarmObject = alarmActiveList.UpdateSnmpObjectAlarmState(snm
 			if (hitTestInfo.Node != null) {
 				treeView1.SelectedNode = hitTestInfo.Node;
 				if (e.Data.GetDataPresent(typeof(TreeNode))) {
-					var nodeTemp = (TreeNode)e.Data.GetData(typeof(TreeNode)); 
+					var draggedNode = (TreeNode)e.Data.GetData(typeof(TreeNode));
 					// Dragging the root, dropping a node on its current parent or on itself, or
 					// dropping it into one of its own descendants is not a valid move, so the
 					// hovered node is left unexpanded.
-					if (nodeTemp.Parent == null || (nodeTemp.Parent).Equals(hitTestInfo.Node) || (nodeTemp).Equals(hitTestInfo.Node) || ContainsNode(nodeTemp, hitTestInfo.Node)) {
+					if (draggedNode.Parent == null || draggedNode.Parent.Equals(hitTestInfo.Node) || draggedNode.Equals(hitTestInfo.Node) || ContainsNode(draggedNode, hitTestInfo.Node)) {
 						return;
 					}
 				}
@@ -517,7 +518,7 @@ Sm4dcAlarmObject newAlarmObject = alarmActiveList.UpdateSnmpObjectAlarmState(snm
 							// target. Both locations then have their state recomputed, and the
 							// alarm is updated to match the new location.
 							sourceTreeObject.RemoveSnmpObject(snmpObject);
-targetTreeObject.AddSnmpObject(snmpObject);
+							targetTreeObject.AddSnmpObject(snmpObject);
 							sourceTreeObject.UpdateTreeObjectState();
 							alarmActiveList.UpdateSnmpObjectAlarmState(snmpObject, true);
 						}
@@ -530,46 +531,46 @@ targetTreeObject.AddSnmpObject(snmpObject);
 						Cursor.Current = Cursors.Default;
 					}
 				} else if (e.Data.GetDataPresent(typeof(TreeNode))) {
-					var nodeTemp = (TreeNode)e.Data.GetData(typeof(TreeNode)) ;
+					var draggedNode = (TreeNode)e.Data.GetData(typeof(TreeNode));
 					// The same rules as in DragOver apply here: the root cannot be moved, and
 					// dropping onto the current parent, onto itself or into its own subtree does
 					// nothing.
-					if (nodeTemp.Parent == null || (nodeTemp.Parent).Equals(target) || (nodeTemp).Equals(target) || ContainsNode(nodeTemp, target)) {
+					if (draggedNode.Parent == null || draggedNode.Parent.Equals(target) || draggedNode.Equals(target) || ContainsNode(draggedNode, target)) {
 						return;
 					}
-					if (target.Nodes.Find(nodeTemp.Name, false).Length != 0) {
-						MessageBox.Show(nodeTemp.Name + @" name exists already here.", Application.ProductName);
+					if (target.Nodes.Find(draggedNode.Name, false).Length != 0) {
+						MessageBox.Show(draggedNode.Name + @" name exists already here.", Application.ProductName);
 						return;
 					}
-					if (MessageBox.Show(@"Move location '" + nodeTemp.Name + "' to" + Environment.NewLine + target.FullPath + @" ?", Application.ProductName, MessageBoxButtons.YesNo) == DialogResult.Yes) {
+					if (MessageBox.Show(@"Move location '" + draggedNode.Name + "' to" + Environment.NewLine + target.FullPath + @" ?", Application.ProductName, MessageBoxButtons.YesNo) == DialogResult.Yes) {
 						Cursor.Current = Cursors.WaitCursor;
 
 						// The data folder is moved before the tree node, so a folder that cannot
 						// be moved leaves both the tree and the disk as they were.
-						if (!sm4dcTreeObjectList.MoveDataDirectory(nodeTemp, target)) {
+						if (!sm4dcTreeObjectList.MoveDataDirectory(draggedNode, target)) {
 							MessageBox.Show(@"The data folder can not be moved." + Environment.NewLine + @"Make sure the " + appDataPath + @"\Data\ folder is not in use.", Application.ProductName);
 							return;
 						}
 
-						nodeTemp.Remove();
-						target.Nodes.Add(nodeTemp);
+						draggedNode.Remove();
+						target.Nodes.Add(draggedNode);
 						target.Expand();
 
 						// The whole tree is updated from the root, because moving a node changes
 						// the full path of every location beneath it.
 						sm4dcTreeObjectList.UpdateNode(treeView1.Nodes[0]);
-						treeView1.SelectedNode = nodeTemp;
+						treeView1.SelectedNode = draggedNode;
 
 						// update alarms with new data directory pathname
 						alarmActiveList.DisableOnChangeEvent();
-						var treeObject = (Sm4dcTreeObject)nodeTemp.Tag;
+						var treeObject = (Sm4dcTreeObject)draggedNode.Tag;
 						// The active list is copied with ToList, because
 						// UpdateSnmpObjectAlarmState can change it while it is being walked.
 						// Change events stay off until the loop ends, so they fire once.
 						foreach (Sm4dcAlarmObject alarmObject in alarmActiveList.ToList()) {
 							var snmpObject = sm4dcTreeObjectList.FindSnmpObject(treeObject, alarmObject.ID);
 							if (snmpObject != null) {
-Sm4dcAlarmObject newAlarmObject = alarmActiveList.UpdateSnmpObjectAlarmState(snmpObject, false);
+								Sm4dcAlarmObject newAlarmObject = alarmActiveList.UpdateSnmpObjectAlarmState(snmpObject, false);
 								alarmHistoricalList.Add(newAlarmObject);
 							}
 						}
@@ -581,18 +582,18 @@ Sm4dcAlarmObject newAlarmObject = alarmActiveList.UpdateSnmpObjectAlarmState(snm
 			}
 		}
 		/// <summary>
-		/// Walks up from node2 through its ancestors and returns true when node1 is one of them, so
-		/// a location can never be dropped into its own subtree. A root node2 has no ancestors and
-		/// yields false.
+		/// Walks up from node through its ancestors and returns true when ancestor is one of them,
+		/// so a location can never be dropped into its own subtree. A root node has no ancestors
+		/// and yields false.
 		/// </summary>
-		private bool ContainsNode(TreeNode node1, TreeNode node2) {
-			if (node2.Parent == null) {
+		private bool ContainsNode(TreeNode ancestor, TreeNode node) {
+			if (node.Parent == null) {
 				return false;
 			}
-			if ((node2.Parent).Equals(node1)) {
+			if (node.Parent.Equals(ancestor)) {
 				return true;
 			}
-			return ContainsNode(node1, node2.Parent);
+			return ContainsNode(ancestor, node.Parent);
 		}
 		private void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
 			if (dataGridView1.Columns[e.ColumnIndex].Name == "valueDataGridViewTextBoxColumn") {
@@ -639,13 +640,13 @@ Sm4dcAlarmObject newAlarmObject = alarmActiveList.UpdateSnmpObjectAlarmState(snm
 			ShowChartsToolStripMenuItem1_Click(sender, e);
 		}
 		private void ShowChartsToolStripMenuItem1_Click(object sender, EventArgs e) {
-var snmpList = new List<Sm4dcSnmpObject>();
+			var snmpList = new List<Sm4dcSnmpObject>();
 			for (int i = 0; i < dataGridView1.SelectedRows.Count; i++) {
 				// Each row is inserted at the front, which reverses the order in which
 				// SelectedRows enumerates them.
 				snmpList.Insert(0, dataGridView1.SelectedRows[i].DataBoundItem as Sm4dcSnmpObject);
 			}
-		FormChart formChart = new FormChart(pollingTimer, snmpList);
+			FormChart formChart = new FormChart(pollingTimer, snmpList);
 			formChart.ShowDialog();
 			formChart.Dispose();
 		}
