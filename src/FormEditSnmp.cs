@@ -283,8 +283,8 @@ namespace pridania.sm4dc
 				// edited, so OK skips Name.
 				dataGridView1.Rows[_name].Cells[1].Style.BackColor = SystemColors.Control;
 				dataGridView1.Rows[_name].Cells[1].ReadOnly = true;
-				dataGridView1.Rows[_unit].Cells[1].Value = CompareObjectsStringAtributies("Unit", various);
-				dataGridView1.Rows[_dev].Cells[1].Value = CompareObjectsStringAtributies("Device", various);
+				dataGridView1.Rows[_unit].Cells[1].Value = CompareObjectsStringAttributes("Unit", various);
+				dataGridView1.Rows[_dev].Cells[1].Value = CompareObjectsStringAttributes("Device", various);
 
 				// Snmp settings
 				// - create comboBox for various value in snmp version row
@@ -302,34 +302,34 @@ namespace pridania.sm4dc
 				}
 				dataGridView1.Rows[_snmp].Cells[1].Value = currentSnmpVer;
 				// - check varoius in snmp rows
-				dataGridView1.Rows[_ip].Cells[1].Value = CompareObjectsStringAtributies("IpAddress", various);
-				dataGridView1.Rows[_port].Cells[1].Value = CompareObjectsStringAtributies("Port", various);
-				dataGridView1.Rows[_read].Cells[1].Value = CompareObjectsStringAtributies("ReadCommunity", various);
-				dataGridView1.Rows[_write].Cells[1].Value = CompareObjectsStringAtributies("WriteCommunity", various);
-				dataGridView1.Rows[_oid].Cells[1].Value = CompareObjectsStringAtributies("Oid", various);
-				dataGridView1.Rows[_a].Cells[1].Value = CompareObjectsStringAtributies("A", various);
-				dataGridView1.Rows[_b].Cells[1].Value = CompareObjectsStringAtributies("B", various);
+				dataGridView1.Rows[_ip].Cells[1].Value = CompareObjectsStringAttributes("IpAddress", various);
+				dataGridView1.Rows[_port].Cells[1].Value = CompareObjectsStringAttributes("Port", various);
+				dataGridView1.Rows[_read].Cells[1].Value = CompareObjectsStringAttributes("ReadCommunity", various);
+				dataGridView1.Rows[_write].Cells[1].Value = CompareObjectsStringAttributes("WriteCommunity", various);
+				dataGridView1.Rows[_oid].Cells[1].Value = CompareObjectsStringAttributes("Oid", various);
+				dataGridView1.Rows[_a].Cells[1].Value = CompareObjectsStringAttributes("A", various);
+				dataGridView1.Rows[_b].Cells[1].Value = CompareObjectsStringAttributes("B", various);
 
 				// Thresholds
-				dataGridView1.Rows[_thren].Cells[1].Value = CompareObjectsCheckBoxAtributies(checkboxThren, "ThresEn");
-				dataGridView1.Rows[_ll].Cells[1].Value = CompareObjectsStringAtributies("ValueLL", various);
-				dataGridView1.Rows[_l].Cells[1].Value = CompareObjectsStringAtributies("ValueL", various);
-				dataGridView1.Rows[_h].Cells[1].Value = CompareObjectsStringAtributies("ValueH", various);
-				dataGridView1.Rows[_hh].Cells[1].Value = CompareObjectsStringAtributies("ValueHH", various);
-				dataGridView1.Rows[_hys].Cells[1].Value = CompareObjectsStringAtributies("Hysteresis", various);
+				dataGridView1.Rows[_thren].Cells[1].Value = CompareObjectsCheckBoxAttributes(checkboxThren, "ThresEn");
+				dataGridView1.Rows[_ll].Cells[1].Value = CompareObjectsStringAttributes("ValueLL", various);
+				dataGridView1.Rows[_l].Cells[1].Value = CompareObjectsStringAttributes("ValueL", various);
+				dataGridView1.Rows[_h].Cells[1].Value = CompareObjectsStringAttributes("ValueH", various);
+				dataGridView1.Rows[_hh].Cells[1].Value = CompareObjectsStringAttributes("ValueHH", various);
+				dataGridView1.Rows[_hys].Cells[1].Value = CompareObjectsStringAttributes("Hysteresis", various);
 
 				// Text string
 				// create triple state CheckBox cells
-				dataGridView1.Rows[_stren].Cells[1].Value = CompareObjectsCheckBoxAtributies(checkboxStren, "StrCheckEn");
+				dataGridView1.Rows[_stren].Cells[1].Value = CompareObjectsCheckBoxAttributes(checkboxStren, "StrCheckEn");
 				// fill text string table cells
-				dataGridView1.Rows[_strn].Cells[1].Value = CompareObjectsStringAtributies("StrNormal", various);
-				dataGridView1.Rows[_strw].Cells[1].Value = CompareObjectsStringAtributies("StrWarning", various);
-				dataGridView1.Rows[_strf].Cells[1].Value = CompareObjectsStringAtributies("StrFailure", various);
+				dataGridView1.Rows[_strn].Cells[1].Value = CompareObjectsStringAttributes("StrNormal", various);
+				dataGridView1.Rows[_strw].Cells[1].Value = CompareObjectsStringAttributes("StrWarning", various);
+				dataGridView1.Rows[_strf].Cells[1].Value = CompareObjectsStringAttributes("StrFailure", various);
 			}
 		}
 	
 		// string type row value comparision for multi selected objects
-		string CompareObjectsStringAtributies(string propname, string variousval)
+		string CompareObjectsStringAttributes(string propname, string variousval)
 		{
 			// get first snmp object property value
 			string valueOne = SnmpObjectList[0].GetType().GetProperty(propname).GetValue(SnmpObjectList[0], null).ToString();
@@ -350,7 +350,7 @@ namespace pridania.sm4dc
 		}
 
 		// checkbox type row value comparision for multi selected objects
-		CheckState CompareObjectsCheckBoxAtributies(DataGridViewCheckBoxCell checkbox, string propname)
+		CheckState CompareObjectsCheckBoxAttributes(DataGridViewCheckBoxCell checkbox, string propname)
 		{
 			// get first snmp object bool property value
 			bool valueOne = (bool)SnmpObjectList[0].GetType().GetProperty(propname).GetValue(SnmpObjectList[0], null);
@@ -797,7 +797,7 @@ namespace pridania.sm4dc
 
 					// snmp alarm thesholds
 					if (((CheckState)checkboxThren.Value) != CheckState.Indeterminate)
-						so.ThresEn = ((CheckState)checkboxThren.Value) == CheckState.Checked ? true : false;
+						so.ThresEn = (CheckState)checkboxThren.Value == CheckState.Checked;
 					if (CheckForNull(dataGridView1.Rows[_ll].Cells[1].Value) != various)
 						so.ValueLL = so.GetDouble(dataGridView1.Rows[_ll].Cells[1].Value.ToString());
 					if (CheckForNull(dataGridView1.Rows[_l].Cells[1].Value) != various)
@@ -811,7 +811,7 @@ namespace pridania.sm4dc
 
 					// snmp text strings
 					if (((CheckState)checkboxStren.Value) != CheckState.Indeterminate)
-						so.StrCheckEn = ((CheckState)checkboxStren.Value) == CheckState.Checked ? true : false;
+						so.StrCheckEn = (CheckState)checkboxStren.Value == CheckState.Checked;
 					if (CheckForNull(dataGridView1.Rows[_strn].Cells[1].Value) != various)
 						so.StrNormal = CheckForNull(dataGridView1.Rows[_strn].Cells[1].Value);
 					if (CheckForNull(dataGridView1.Rows[_strw].Cells[1].Value) != various)
