@@ -603,12 +603,12 @@ namespace pridania.sm4dc {
 			// Threshold values are blanked when thresholds are disabled for the row, and the
 			// string states are blanked when the string check is disabled. A cast to bool on a
 			// null cell throws.
-			if (dataGridView1.Columns[e.ColumnIndex].Name == "valuellDataGridViewTextBoxColumn" | dataGridView1.Columns[e.ColumnIndex].Name == "valuelDataGridViewTextBoxColumn" | dataGridView1.Columns[e.ColumnIndex].Name == "valuehDataGridViewTextBoxColumn" | dataGridView1.Columns[e.ColumnIndex].Name == "valuehhDataGridViewTextBoxColumn") {
+			if (dataGridView1.Columns[e.ColumnIndex].Name == "valuellDataGridViewTextBoxColumn" || dataGridView1.Columns[e.ColumnIndex].Name == "valuelDataGridViewTextBoxColumn" || dataGridView1.Columns[e.ColumnIndex].Name == "valuehDataGridViewTextBoxColumn" || dataGridView1.Columns[e.ColumnIndex].Name == "valuehhDataGridViewTextBoxColumn") {
 				if (!(bool)dataGridView1.Rows[e.RowIndex].Cells[dataGridView1.Columns["thresenDataGridViewCheckBoxColumn"].Index].Value) {
 					e.Value = string.Empty;
 				}
 			}
-			if (dataGridView1.Columns[e.ColumnIndex].Name == "strnormalDataGridViewTextBoxColumn" | dataGridView1.Columns[e.ColumnIndex].Name == "strwarningDataGridViewTextBoxColumn" | dataGridView1.Columns[e.ColumnIndex].Name == "strfailureDataGridViewTextBoxColumn") {
+			if (dataGridView1.Columns[e.ColumnIndex].Name == "strnormalDataGridViewTextBoxColumn" || dataGridView1.Columns[e.ColumnIndex].Name == "strwarningDataGridViewTextBoxColumn" || dataGridView1.Columns[e.ColumnIndex].Name == "strfailureDataGridViewTextBoxColumn") {
 				if (!(bool)dataGridView1.Rows[e.RowIndex].Cells[dataGridView1.Columns["strcheckenDataGridViewCheckBoxColumn"].Index].Value) {
 					e.Value = string.Empty;
 				}

@@ -31,10 +31,10 @@ namespace pridania.sm4dc
             treeNode.SelectedImageIndex = list[0].GetImageIndex();
             treeNode.Tag = list[0];
             list[0].Node = treeNode;
-            return SetNodeChilds(treeNode, 1);
+            return SetNodeChildren(treeNode, 1);
         }
 
-        private TreeNode SetNodeChilds(TreeNode node, int level)
+        private TreeNode SetNodeChildren(TreeNode node, int level)
         {
             // Children are taken in index order so that Insert positions stay within the current
             // child count.
@@ -53,7 +53,7 @@ namespace pridania.sm4dc
                         n.SelectedImageIndex = treeObject.GetImageIndex();
                         n.Tag = treeObject;
                         treeObject.Node = n;
-                        SetNodeChilds(n, level + 1);
+                        SetNodeChildren(n, level + 1);
                     }
                 }
             }
